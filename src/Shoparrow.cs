@@ -1,0 +1,79 @@
+using UnityEngine;
+
+public class Shoparrow : MonoBehaviour {
+	
+	int shopnew;
+	bool shoparrow;
+	public Texture2D[] traducao;
+	public Texture2D[] tradalpha;
+	
+	public Texture2D[] shopptbr;
+	
+	bool coletaveldescer;
+
+	bool coletavelsubir;
+	
+	float coletavelspeed;
+	
+	Vector3 jumpsign;
+	
+	void Start () {
+		
+		if(Application.systemLanguage.ToString() == "Portuguese"){
+		  // Slot 1 is the Portuguese arrow and slot 0 the default; the other screens use slots 2
+		  // to 5.
+		  renderer.material.mainTexture = traducao[1];
+		  renderer.material.SetTexture("_Mask", tradalpha[1]); 
+		}else{
+		  renderer.material.mainTexture = traducao[0]; 
+		}
+
+		coletaveldescer = true;
+		coletavelsubir = false;
+		
+		coletavelspeed = 10;
+		
+		// The arrow bounces until the shop has been opened once, which stores 6 in this key.
+		shopnew = PlayerPrefs.GetInt("showpnew");
+		
+		if(shopnew != 6){
+		 shoparrow = true;	
+		}
+
+		jumpsign = gameObject.transform.position;
+	}
+
+	void Update () {
+	
+	   if(shoparrow == true){	
+		jumpsign.y += coletavelspeed * Time.deltaTime;
+			
+		if(coletaveldescer == true){
+			// Speed steps by 1 each frame between -10 and 10. The exact != tests depend on integer
+			// steps.
+			if(coletavelspeed != -10){
+			coletavelspeed-=1;
+			}else{
+			coletavelsubir = true;
+			coletaveldescer = false;
+			// Snaps y back to -14.8 at the bottom to stop drift caused by frame-dependent steps.
+			jumpsign.y = -14.8f;
+			}
+		}
+		
+		if(coletavelsubir == true){
+			if(coletavelspeed != 10){
+			coletavelspeed+=1;
+			}else{
+			coletaveldescer = true;
+			coletavelsubir = false;
+			}
+		}
+		
+		gameObject.transform.position = jumpsign;
+	  }else{
+		// Once the shop has been opened, the arrow is moved off screen.
+		gameObject.transform.position = new Vector3(-80f,-60f, 0f); 
+	  }
+	}
+}
