@@ -5,6 +5,8 @@ public class AdMobGarriza2 : MonoBehaviour
 {
 	int ads;
 	
+	InterstitialAd interstitial;
+	
 	void Start()
 	{
 		// A missing "removeads" key reads as 0, so an interstitial is requested unless the value
@@ -18,12 +20,19 @@ public class AdMobGarriza2 : MonoBehaviour
 	
 	public void Requestinst()
 	{
-
+		if (ads != 1)
+		{
+			interstitial = new InterstitialAd ("ca-app-pub-0000000000000000/0000000000");
+			interstitial.LoadAd (new AdRequest.Builder ().Build ());
+		}
 	}
 	
 	public void Showinst()
 	{
-
+		if (interstitial != null && interstitial.IsLoaded ())
+		{
+			interstitial.Show ();
+		}
 	}
 	
 	void Update ()

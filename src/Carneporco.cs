@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Carneporco : MonoBehaviour {
+	
+	public AudioClip coletavel;
+	
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Elementos : MonoBehaviour {
+	
+	public Vector3 elementos;
+	
+}
