@@ -36,6 +36,9 @@ public static class Play
 
 	public static int Count(string name) { return Engine.objects.Count(g => g.name == name && g.activeInHierarchy); }
 
+	/// <summary>Dead aliens shown, as Alienmovement.Mataralien names them.</summary>
+	public static int Dead { get { return Engine.objects.Count(g => g.name.StartsWith("alienmorte")); } }
+
 	public static void Frames(int n) { Program.Frames(n); }
 
 	public static void Click(string name) { Program.Press(Program.Point(name).Value, 0f); }
