@@ -155,7 +155,7 @@ public static class Scenes
 	static void Game()
 	{
 		Make("AdMobGarriZa", 0f, 0f, 0f).AddComponent<AdMobGarriZa>();
-		GameObject cam = Camera(-106.0086f, -640f, -835f, Quaternion.Euler(90f, 0f, 0f), 71f);
+		GameObject cam = Camera(-106.0086f, -640f, -835f, Quaternion.Euler(90f, 0f, 0f), 44f);
 		GameObject hud = Make("HUD", 0f, 0f, 0f), hud2 = Make("HUD2", 0f, 0f, 0f);
 		GameObject hero = Box("Lindomarsprite", -300f, -685f, -859.674f, 10f, 20f, 10f);
 		hero.AddComponent<AudioSource>();
@@ -166,10 +166,10 @@ public static class Scenes
 		Make("Musica", 0f, 0f, 0f).AddComponent<AudioSource>().gameObject.AddComponent<Musica>();
 
 		// the tutorial, its comic and the popups that pause the first run
-		GameObject tutorial = Box("Tutorial", -106f, -645f, -835f, 250f, 2f, 140f, "Tutorial");
+		GameObject tutorial = Box("Tutorial", -106f, -645f, -835f, 160f, 2f, 90f, "Tutorial");
 		var ts = tutorial.AddComponent<Tutorialscript>();
 		ts.tutorial = tutorial;
-		ts.quadrinhos = Box("Quadrinhos", -106f, -644f, -835f, 250f, 2f, 140f, "Quadrinhos");
+		ts.quadrinhos = Box("Quadrinhos", -106f, -644f, -835f, 160f, 2f, 90f, "Quadrinhos");
 		GameObject Popup(string name)
 		{
 			GameObject p = Prefab(Box(name, -106f, -642f, -835f, 120f, 2f, 80f));
@@ -223,7 +223,7 @@ public static class Scenes
 
 		// the HUD
 		lm.hpbarsprite = Sprite("hpbar", -223f, -650f, -732f);
-		GameObject energybar = Sprite("energybar", -190f, -650f, -780f);
+		GameObject energybar = Sprite("energybar", -160f, -650f, -800f);
 		lm.energybarsprite = energybar;
 		var eb = energybar.AddComponent<Energybarpower>();
 		lm.Score = Text("Score", -114.2f, -660f, -800f);
@@ -231,28 +231,28 @@ public static class Scenes
 		lm.goldcountplayagain = Text("goldcountplayagain", -100f, -670f, -950f);
 		lm.playagain = Text("playagain", 131f, -670f, -811f);
 		lm.playagain.gameObject.AddComponent<BoxCollider>().size = new Vector3(30f, 2f, 10f);
-		GameObject lapide = Sprite("lapide", -160f, -685f, -730f);
+		GameObject lapide = Sprite("lapide", -120f, -685f, -730f);
 		var pa = lm.playagain.gameObject.AddComponent<playagainsc>();
 		pa.playagain = lm.playagain; pa.objectt = lm.Score; pa.lapide = lapide;
-		TextMesh bonus = Text("Healthbonus", -200f, -650f, -790f);
+		TextMesh bonus = Text("Healthbonus", -175f, -650f, -805f);
 		bonus.gameObject.AddComponent<Healthbonusgui>().thistext = bonus;
 		Sprite("GameoverHUD", -106.2831f, -21.25092f, -735.2185f).AddComponent<GameoverHUD>();
 		hb.scorebox = Sprite("scorebox", -91.7f, -650f, -810.1f);
-		hb.thorgameobject = Sprite("Thor", -205f, -650f, -790f);
+		hb.thorgameobject = Sprite("Thor", -160f, -650f, -805f);
 		hb.thorshieldobject = Sprite("thorshield", -500f, -682f, -860f);
 		hb.Lindomar = hero; hb.estatua = statue;
-		GameObject mute = Box("Mute", -6f, -650f, -775f, 10f, 2f, 10f, "Mute");
+		GameObject mute = Box("Mute", -52f, -650f, -800f, 10f, 2f, 10f, "Mute");
 		mute.AddComponent<Button_Mutar>();
 		lm.Mute = mute;
-		GameObject pause = Box("Pause", 8f, -650f, -775f, 10f, 2f, 10f, "Pause");
+		GameObject pause = Box("Pause", -38f, -650f, -800f, 10f, 2f, 10f, "Pause");
 		var bp = pause.AddComponent<Button_pause>();
 		bp.Menuscreen = Sprite("Menuscreen", -107.073f, -670f, -700f);
 		GameObject restart = Box("Restart", -127.073f, -665f, -700f, 16f, 2f, 10f, "Restart", bp.Menuscreen);
 		restart.AddComponent<Restartbutton>().restartbtn = restart;
 		Box("backtomenu", -87.073f, -665f, -700f, 16f, 2f, 10f, "backtomenu", bp.Menuscreen).AddComponent<Menuback>();
-		Box("Atacar", 5f, -650f, -895f, 20f, 2f, 16f, "Atacar").AddComponent<Button_atacar>();
-		Box("Pular", -217f, -650f, -895f, 20f, 2f, 16f, "Pular").AddComponent<Button_pular>();
-		Box("Especial", -30f, -650f, -895f, 20f, 2f, 16f, "Especial");
+		Box("Atacar", -45f, -650f, -868f, 20f, 2f, 16f, "Atacar").AddComponent<Button_atacar>();
+		Box("Pular", -170f, -650f, -868f, 20f, 2f, 16f, "Pular").AddComponent<Button_pular>();
+		Box("Especial", -75f, -650f, -868f, 20f, 2f, 16f, "Especial");
 		lm.fakemorteobj = Sprite("fakemorte", -136.7951f, -670f, -700f);
 		Box("diebutton", -136.7951f, -665f, -700f, 20f, 2f, 12f, null, lm.fakemorteobj).AddComponent<diebutton>();
 		GameObject rate = Prefab(Sprite("ratemenu", 0f, 0f, 0f));
@@ -287,7 +287,7 @@ public static class Scenes
 		eb.thorultexplosion = Effect("thorultexplosion");
 		eb.whiteshit = Effect("whiteshit");
 		eb.coletavelexplosion = hb.coletavelexplosionprefab;
-		GameObject tap = Prefab(Sprite("Horsetap", -106f, -648f, -790f, "Horsetap"));
+		GameObject tap = Prefab(Sprite("Horsetap", -106f, -648f, -810f, "Horsetap"));
 		tap.AddComponent<Horsetap>();
 		eb.horsetap = tap;
 		GameObject laser = Sprite("Laseroriginal", 300f, -652.863f, -850f, "laseroriginal");
@@ -295,8 +295,8 @@ public static class Scenes
 		eb.laser = laser;
 
 		// the laser alien and the slime boss
-		GameObject laserAlien = Sprite("laseralien", 80f, -690f, -825f);
-		GameObject beam = Box("laserbeam", -50f, -690f, -825f, 250f, 40f, 8f, null, laserAlien);
+		GameObject laserAlien = Sprite("laseralien", 29f, -690f, -825f);
+		GameObject beam = Box("laserbeam", -56f, -690f, -825f, 150f, 40f, 8f, null, laserAlien);
 		var bs = beam.AddComponent<bossSpawn>();
 		bs.alien = laserAlien; bs.laser = beam;
 		GameObject bossSpawner = Make("bossgosmaspawn", 0f, -695f, -845f);

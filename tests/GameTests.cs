@@ -114,4 +114,96 @@ public class GameTests
 		Assert.Equal(75, lm.HP);
 		Assert.Equal(1, Play.Dead);
 	}
+
+	static Plataforma Obstacle() { return Play.Find("Plataforma").GetComponent<Plataforma>(); }
+
+	[Fact]
+	public void J12_Obstacle_warns_and_a_jump_onto_the_big_wall_raises_the_ground()
+	{
+		LindomarMovement lm = Play.Run(3);
+		lm.HP = 100000;
+		Plataforma pf = Obstacle();
+		Assert.True(Play.Until(() => pf.plataformanatela, 1000));
+		Assert.Equal(2, pf.randomobs);
+		bool blink = false;
+		Play.Until(() => (blink |= Play.Find("Warningplataforma").transform.position.z == -840f) && pf.obstaculos.x - lm.lindomar.x < 28f, 600);
+		Assert.True(blink);
+		Assert.Equal(pf.obstaculos.x - 2f, Play.Find("Jumpsign").transform.position.x);
+		Play.Key(KeyCode.UpArrow);
+		Assert.True(Play.Until(() => lm.ground == -839.1335f, 60));
+		Play.Until(() => pf.obstaculos.x < lm.lindomar.x - 40f, 300);
+		Assert.False(lm.mortoporplataforma);
+		Assert.NotEqual(0, lm.HP);
+	}
+
+	[Theory]
+	[InlineData(1, 0)]
+	[InlineData(3, 2)]
+	public void An_unjumped_obstacle_kills_a_hole_drops_the_ground_a_wall_shakes_the_camera(int seed, int type)
+	{
+		LindomarMovement lm = Play.Run(seed);
+		lm.HP = 100000;
+		Plataforma pf = Obstacle();
+		Play.Until(() => pf.plataformanatela, 1000);
+		float shake = lm.cameravector.x;
+		Assert.True(Play.Until(() => (shake = System.Math.Max(shake, lm.cameravector.x)) > 0f || lm.HP == 0, 600));
+		Play.Frames(5);
+		shake = System.Math.Max(shake, lm.cameravector.x);
+		Assert.Equal(type, pf.randomobs);
+		Assert.True(lm.mortoporplataforma && lm.gameover);
+		Assert.Equal(type == 0, lm.ground == -900f);
+		Assert.Equal(type != 0, shake > -106f);
+	}
+
+	[Fact]
+	public void J13_Punching_a_statue_grants_its_power()
+	{
+		LindomarMovement lm = Play.Run(6);
+		lm.HP = 100000;
+		Assert.True(Play.Until(() => Hitbox.estatuanova, 1000));
+		Assert.Equal(1, lm.randomestatua);
+		Play.Until(() => lm.estatua.x - lm.lindomar.x < 22f, 600);
+		float speed = lm.gamespeed;
+		Play.Key(KeyCode.Space);
+		Play.Frames(3);
+		Assert.False(Hitbox.estatuanova);
+		Assert.True(Hitbox.loki && lm.Hitboxdetection.Lokiscreen.Lokiscreenactivate);
+		Assert.True(lm.gamespeed > speed + 4f);
+	}
+
+	[Theory]
+	[InlineData(0)]
+	[InlineData(2)]
+	[InlineData(3)]
+	[InlineData(4)]
+	public void Each_statue_texture_gives_its_own_power(int god)
+	{
+		LindomarMovement lm = Play.Run(6);
+		lm.HP = 100000;
+		Play.Until(() => Hitbox.estatuanova, 1000);
+		lm.estatuasprite.renderer.material.mainTexture = lm.texturaestatua[god];
+		Play.Until(() => lm.estatua.x - lm.lindomar.x < 22f, 600);
+		Play.Key(KeyCode.Space);
+		Play.Alien(20f, -850f);
+		if (god == 0) Assert.True(Play.Until(() => Play.Count("Seta Heimdall") > 0, 30));
+		if (god == 2) Assert.True(Play.Until(() => Play.Count("Corvo(Clone)") > 0 && lm.desativador, 60));
+		if (god == 3) Assert.True(Play.Until(() => Hitbox.thor, 5));
+		if (god == 4)
+		{
+			Assert.True(Play.Until(() => lm.freyrativado, 5));
+			Play.Key(KeyCode.Space);
+			Assert.True(Play.Until(() => !lm.freyrativado, 60));
+		}
+	}
+
+	[Theory]
+	[InlineData("thorbonus")]
+	[InlineData("lokibonus")]
+	public void Bought_bonuses_fire_at_run_start_once(string bonus)
+	{
+		Play.Run(1, (bonus, 1));
+		Play.Frames(30);
+		Assert.True(bonus == "thorbonus" ? Hitbox.thor : Hitbox.loki);
+		Assert.Equal(0, PlayerPrefs.GetInt(bonus));
+	}
 }
