@@ -206,4 +206,88 @@ public class GameTests
 		Assert.True(bonus == "thorbonus" ? Hitbox.thor : Hitbox.loki);
 		Assert.Equal(0, PlayerPrefs.GetInt(bonus));
 	}
+
+	/// <summary>A run at full energy, two and a half seconds in.</summary>
+	static LindomarMovement Charged(params (string key, int value)[] prefs)
+	{
+		LindomarMovement lm = Play.Run(1, prefs);
+		Play.Frames(150);
+		Hitbox.energy = 26;
+		Play.Frames(1);
+		return lm;
+	}
+
+	[Fact]
+	public void J14_Rage_special_drains_the_bar_then_restores_HP_and_kills_aliens()
+	{
+		LindomarMovement lm = Charged();
+		Play.Touch("Especial");
+		Play.Frames(2);
+		Assert.Equal(90000, lm.HP);
+		Assert.True(Play.Until(() => Hitbox.energy < 20, 200));
+		Assert.True(Play.Until(() => !lm.Energybarpower.timer, 400));
+		Play.Frames(1);
+		Assert.Equal(100, lm.HP);
+		Assert.Equal(0, Hitbox.energy);
+		Assert.True(Play.Dead > 0);
+	}
+
+	[Fact]
+	public void Fenrir_special_quadruples_speed_and_its_mount_kills_and_scores()
+	{
+		LindomarMovement lm = Charged(("dinoup", 1));
+		float speed = lm.gamespeed;
+		Play.Key(KeyCode.S);
+		Assert.True(lm.Dinoanimation.dinoobject.active);
+		Assert.Equal(speed * 4f, lm.gamespeed, 1);
+		int combo = Hitbox.contador;
+		Play.Alien(lm.lindomar.x + 14f, lm.lindomar.z + 22f);
+		Play.Frames(3);
+		Assert.Equal(combo + 1, Hitbox.contador);
+		Play.Until(() => !lm.Energybarpower.timer, 400);
+		Assert.False(lm.Dinoanimation.dinoobject.active);
+		Assert.InRange(lm.gamespeed, speed, speed + 1f);
+	}
+
+	[Fact]
+	public void Robot_horse_special_fires_lasers_that_score_on_the_big_alien()
+	{
+		LindomarMovement lm = Charged(("lhamaup", 1));
+		Play.Key(KeyCode.S);
+		Assert.NotNull(Play.Find("Alienbigman"));
+		Assert.NotNull(GameObject.FindGameObjectWithTag("Horsetap"));
+		Play.Frames(2);
+		float score = lm.score;
+		Play.Key(KeyCode.Space);
+		Assert.Single(GameObject.FindGameObjectsWithTag("laser"));
+		Play.Frames(20);
+		Assert.True(lm.score - score >= 100f);
+		Play.Until(() => !lm.Energybarpower.timer, 400);
+		Play.Frames(1);
+		Assert.Null(Play.Find("Alienbigman"));
+	}
+
+	[Fact]
+	public void Mjolnir_special_jumps_and_pays_80000_on_landing()
+	{
+		LindomarMovement lm = Charged(("thorhammerup", 1));
+		float score = lm.score;
+		Play.Key(KeyCode.S);
+		Assert.True(lm.Energybarpower.Thorult.thorultobj.active && lm.Energybarpower.invincible);
+		Assert.True(Play.Until(() => !lm.Energybarpower.timer, 120));
+		Assert.True(lm.score - score >= 80000f);
+		Assert.False(lm.Energybarpower.invincible);
+	}
+
+	[Fact]
+	public void J15_Laser_alien_glides_in_and_its_laser_costs_300_HP()
+	{
+		LindomarMovement lm = Play.Run(1);
+		lm.HP = 100000;
+		Play.Find("Plataforma").SetActive(false);
+		GameObject alien = Play.Find("laseralien");
+		Assert.True(Play.Until(() => alien.transform.position.x < 0f, 4000));
+		int hp = lm.HP;
+		Assert.True(Play.Until(() => lm.HP <= hp - 300, 200));
+	}
 }
