@@ -131,7 +131,7 @@ public class bossgosmamove : MonoBehaviour {
 			gameObject.transform.position = gosma;
 		}
 				
-		if (!indo && contador <= 4 && !indo2 && !stopvec){
+		if (!indo && contador < 4 && !indo2 && !stopvec){
 			if (!randomize){
 				// A random head start of 0 to 0.8 s makes meteor throws 0.7 to 1.5 s apart.
 				timer = Random.Range(0, 0.8f);

@@ -290,4 +290,201 @@ public class GameTests
 		int hp = lm.HP;
 		Assert.True(Play.Until(() => lm.HP <= hp - 300, 200));
 	}
+
+	[Fact]
+	public void J16_Slime_boss_throws_meteors_charges_and_takes_punches()
+	{
+		LindomarMovement lm = Play.Run(1);
+		lm.HP = 100000;
+		Play.Find("Plataforma").SetActive(false);
+		Play.Frames(150);
+		gosmaboss spawner = Play.Find("bossgosmaspawn").GetComponent<gosmaboss>();
+		lm.score = 500000f;
+		Play.Frames(2);
+		GameObject boss = GameObject.FindGameObjectWithTag("gosmatag");
+		Assert.True(spawner.pauseboss && spawner.bloq.active);
+		var meteors = new System.Collections.Generic.HashSet<GameObject>();
+		Assert.True(Play.Until(() =>
+		{
+			meteors.UnionWith(GameObject.FindGameObjectsWithTag("meteorotag"));
+			return boss.transform.position.x <= lm.lindomar.x + 34.5f;
+		}, 3000));
+		Assert.Equal(4, meteors.Count);
+		bossgosmamove move = boss.GetComponent<bossgosmamove>();
+		float score = lm.score;
+		for (int i = 0; i < 5; i++)
+		{
+			Play.Key(KeyCode.Space);
+			Play.Frames(40);
+		}
+		Assert.Equal(10, move.vida);
+		Assert.True(lm.score - score >= 500f);
+		Assert.True(Play.Until(() => !spawner.pauseboss, 1500));
+		Play.Frames(1);
+		Assert.Null(GameObject.FindGameObjectWithTag("gosmatag"));
+	}
+
+	[Fact]
+	public void J17_Pause_resume_mute_restart_and_back_to_menu()
+	{
+		LindomarMovement lm = Play.Run(1);
+		Play.Frames(150);
+		GameObject menu = Play.Find("Pause").GetComponent<Button_pause>().Menuscreen;
+		float speed = lm.gamespeed;
+		Play.Click("Pause");
+		Assert.True(lm.pause);
+		Play.Frames(30);
+		Assert.Equal(0f, lm.gamespeed);
+		Assert.Equal(-841f, menu.transform.position.z);
+		Play.Click("Pause");
+		Assert.False(lm.pause);
+		Assert.InRange(lm.gamespeed - speed, -0.5f, 0.5f);
+		Play.Key(KeyCode.S);
+		Play.Frames(1);
+		Assert.True(lm.Musica.audio.mute);
+		Play.Click("Mute");
+		Play.Frames(1);
+		Assert.False(lm.Musica.audio.mute);
+		Play.Click("Pause");
+		Play.Click("Restart");
+		Assert.False(lm.pause);
+		Assert.True(lm.score < 5f);
+		Play.Click("Pause");
+		Play.Click("Pause");
+		Play.Click("backtomenu");
+		Assert.NotNull(Play.Find("Shoparrow"));
+	}
+
+	/// <summary>Brings HP to 0 with an alien, as the run does.</summary>
+	static void Die(LindomarMovement lm)
+	{
+		lm.HP = 25;
+		Play.Alien(lm.lindomar.x + 14f, -855f);
+		Play.Until(() => lm.HP == 0, 30);
+		Play.Frames(2);
+	}
+
+	[Fact]
+	public void J18_Death_saves_gold_hiscore_and_deaths_then_play_again_restarts()
+	{
+		LindomarMovement lm = Play.Run(1, ("gold", 3));
+		Play.Frames(150);
+		lm.score = 9000f;
+		Die(lm);
+		Assert.True(lm.gameover);
+		Assert.Equal(5, PlayerPrefs.GetInt("gold"));
+		Assert.Equal(1, PlayerPrefs.GetInt("morreu"));
+		Assert.Equal(lm.score, PlayerPrefs.GetFloat("scoremaxsave"));
+		Assert.Equal("HISCORE " + lm.score.ToString("#0"), lm.scoresave.text);
+		Play.Frames(120);
+		Assert.Equal(-858f, Play.Find("lapide").transform.position.z, 2);
+		Assert.Equal("2", lm.goldcountplayagain.text);
+		Play.Click("playagain");
+		Assert.False(lm.gameover);
+		Assert.True(lm.score < 5f && lm.HP == 100);
+	}
+
+	[Fact]
+	public void Resurrection_freezes_the_run_until_the_give_up_button()
+	{
+		LindomarMovement lm = Play.Run(1, ("ressup", 1));
+		Play.Frames(150);
+		Die(lm);
+		Assert.False(lm.gameover);
+		Assert.True(lm.mortelindo && lm.gamespeed < 0.1f);
+		Play.Click("diebutton");
+		Play.Frames(1);
+		Assert.True(lm.gameover);
+	}
+
+	[Fact]
+	public void The_twentieth_death_shows_the_rate_prompt_and_no_closes_it()
+	{
+		LindomarMovement lm = Play.Run(1, ("morreu", 19));
+		Play.Frames(150);
+		Die(lm);
+		Assert.Equal(20, PlayerPrefs.GetInt("morreu"));
+		Assert.NotNull(Play.Find("ratemenu"));
+		Assert.Null(Play.Find("rateyes"));
+		Play.Click("rateno");
+		Assert.Null(Play.Find("ratemenu"));
+	}
+
+	[Theory]
+	[InlineData(0, 9000f, 0f, 2, 9000f)]
+	[InlineData(1, 9000f, 0f, 4, 9000f)]
+	[InlineData(0, 9000f, 20000f, 2, 20000f)]
+	public void Gold_at_game_over_is_score_over_4000_or_2000_and_the_hiscore_is_kept(int goldint, float score, float hiscore, int gold, float kept)
+	{
+		Play.Load(1, 1, ("tutorialcheck", 1), ("goldint", goldint));
+		PlayerPrefs.SetFloat("scoremaxsave", hiscore);
+		LindomarMovement lm = Play.Hero;
+		lm.score = score;
+		lm.HP = 0;
+		Play.Frames(2);
+		Assert.Equal(gold, PlayerPrefs.GetInt("gold"));
+		Assert.Equal(kept, PlayerPrefs.GetFloat("scoremaxsave"));
+	}
+
+	[Theory]
+	[InlineData(0, 100)]
+	[InlineData(150, 100)]
+	[InlineData(200, 200)]
+	[InlineData(300, 300)]
+	public void Max_health_takes_only_200_or_300_and_lasts_one_run(int pref, int hp)
+	{
+		LindomarMovement lm = Play.Run(1, ("maxhealth", pref));
+		Assert.Equal(hp, lm.HP);
+		Assert.Equal(100, PlayerPrefs.GetInt("maxhealth"));
+	}
+
+	[Theory]
+	[InlineData(0, new[] { 100, 100, 100, 300, 300, 300, 300, 500, 500, 500, 500, 900, 900, 900 })]
+	[InlineData(1, new[] { 100, 100, 100, 300, 300, 300, 300, 500, 500, 500, 500, 900, 900, 900, 900, 1300, 1300 })]
+	public void Combo_tiers_add_to_each_hit_and_stop_at_12_without_pts12up(int pts12up, int[] gains)
+	{
+		LindomarMovement lm = Play.Run(1, ("pts12up", pts12up));
+		foreach (int gain in gains)
+		{
+			float before = lm.score;
+			Hitbox.Addscore();
+			Assert.Equal(gain, lm.score - before);
+		}
+		Assert.Equal(pts12up == 1 ? 17 : 12, Hitbox.contador);
+	}
+
+	[Theory]
+	[InlineData(0, 1)]
+	[InlineData(1, 2)]
+	public void Energy_rises_by_kill_and_stops_at_26(int fastrage, int step)
+	{
+		Play.Run(1, ("fastrage", fastrage));
+		Hitbox.Mataralien(new GameObject("target"));
+		Assert.Equal(step, Hitbox.energy);
+		for (int i = 0; i < 30; i++) Hitbox.Mataralien(new GameObject("target"));
+		Assert.Equal(26, Hitbox.energy);
+	}
+
+	[Fact]
+	public void An_escaped_alien_resets_the_combo()
+	{
+		LindomarMovement lm = Play.Run(1);
+		Play.Frames(150);
+		Hitbox.contador = 5;
+		Play.Alien(lm.lindomar.x - 50f, -822f);
+		Play.Frames(120);
+		Assert.Equal(0, Hitbox.contador);
+	}
+
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void A_run_shows_its_one_in_six_interstitial_at_game_over_unless_ads_are_removed(int removeads)
+	{
+		int seed = 0;
+		do Play.Run(++seed, ("removeads", removeads)); while (Play.Hero.interstrandom != 1);
+		Play.Hero.HP = 0;
+		Play.Frames(2);
+		Assert.Equal(removeads == 0, Play.output.ToString().Contains("Interstitial shown"));
+	}
 }
