@@ -45,7 +45,7 @@ public static class Program
 			case "drag":
 			case "touch":
 				Vector3? at = Point(arg);
-				if (at == null) { Console.WriteLine("no object named " + arg); return true; }
+				if (at == null) { Console.WriteLine("no object named " + arg + " on the screen"); return true; }
 				if (w[0] == "touch") Touch(at.Value);
 				else Press(at.Value, w[0] == "drag" && w.Length > 2 && float.TryParse(w[2], out float dx) ? dx : 0f);
 				return true;
@@ -58,12 +58,13 @@ public static class Program
 		for (int i = 0; i < n; i++) Engine.Frame();
 	}
 
-	/// <summary>Where an active object of that name (or a copy of it) shows on the screen.</summary>
+	/// <summary>Where an active object of that name (or a copy of it) shows on the screen; null when it is not on it.</summary>
 	public static Vector3? Point(string name)
 	{
 		GameObject g = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
 		if (g == null || UnityEngine.Camera.main == null) return null;
-		return UnityEngine.Camera.main.WorldToScreenPoint(g.transform.position);
+		Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(g.transform.position);
+		return p.x >= 0f && p.x <= UnityEngine.Screen.width && p.y >= 0f && p.y <= UnityEngine.Screen.height ? p : (Vector3?)null;
 	}
 
 	/// <summary>The mouse pressed at a point for one frame, moved dx pixels over eight more if dx is not 0, then released.</summary>
@@ -95,8 +96,10 @@ public static class Program
 		if (hero != null)
 		{
 			var lm = hero.GetComponent<LindomarMovement>();
-			return string.Format("game: score {0:0} HP {1} gold {2} speed {3:0.0} energy {4} combo {5}{6}{7} {8}", lm.score, lm.HP, PlayerPrefs.GetInt("gold"),
-				lm.gamespeed, lm.Hitboxdetection.energy, lm.Hitboxdetection.contador, lm.pause ? " paused" : "", lm.gameover ? " GAME OVER" : "", lm.scoresave.text);
+			GameObject popup = Engine.objects.FirstOrDefault(g => g.GetComponent<Tutorialclose>() != null || g.name == "ratemenu(Clone)");
+			return string.Format("game: score {0:0} HP {1} gold {2} speed {3:0.0} energy {4} combo {5}{6}{7} {8}{9}", lm.score, lm.HP, PlayerPrefs.GetInt("gold"),
+				lm.gamespeed, lm.Hitboxdetection.energy, lm.Hitboxdetection.contador, lm.pause ? " paused" : "", lm.gameover ? " GAME OVER" : "", lm.scoresave.text,
+				popup != null ? " | popup " + popup.name.Replace("(Clone)", "") : "");
 		}
 		GameObject gold = GameObject.Find("Goldcountermenu");
 		if (gold != null)

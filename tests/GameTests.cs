@@ -350,7 +350,6 @@ public class GameTests
 		Assert.False(lm.pause);
 		Assert.True(lm.score < 5f);
 		Play.Click("Pause");
-		Play.Click("Pause");
 		Play.Click("backtomenu");
 		Assert.NotNull(Play.Find("Shoparrow"));
 	}

@@ -9,10 +9,19 @@ public class MenuTests
 
 	static Upgradesscroll Shop(string item) { return Play.Find(item).GetComponent<Upgradesscroll>(); }
 
+	/// <summary>Drags the item strip until the item shows, then taps it.</summary>
+	static void Tap(string item)
+	{
+		float toward = Play.Find(item).transform.position.x < CameraAt.x ? 600f : -600f;
+		for (int i = 0; i < 10 && Program.Point(item) == null; i++)
+			Program.Press(Program.Point(Scenes.ShopTags.First(t => Program.Point(t) != null)).Value, toward);
+		Play.Click(item);
+	}
+
 	/// <summary>Taps an item of the shop and confirms it.</summary>
 	static void Buy(string item)
 	{
-		Play.Click(item);
+		Tap(item);
 		Play.Click("yes");
 	}
 
@@ -96,7 +105,7 @@ public class MenuTests
 		Buy("pts12up");
 		Assert.Equal(70, PlayerPrefs.GetInt("gold"));
 		Assert.Equal("errorsound", UnityEngine.Camera.main.audio.played.Last().name);
-		Play.Click("thorup");
+		Tap("thorup");
 		Play.Click("no");
 		Assert.Equal(70, PlayerPrefs.GetInt("gold"));
 		Assert.True(Play.Find("confirmpurchase").transform.position.y < 0f);
@@ -107,7 +116,6 @@ public class MenuTests
 	{
 		Play.Load(0, 1, ("gold", 10));
 		Play.Click("Shop");
-		Program.Press(Program.Point("healthx2").Value, -200f);
 		Buy("gold2d");
 		Assert.Contains("Purchase failed: com.velberia.alerush.500gold", Play.output.ToString());
 		Assert.Equal(10, PlayerPrefs.GetInt("gold"));
@@ -165,7 +173,6 @@ public class MenuTests
 		Engine.Load(0);
 		Engine.Frame();
 		Play.Click("Shop");
-		Program.Press(Program.Point("healthx2").Value, -300f);
 		Buy(item);
 		bool allowed = value == 1 || hiscore >= 100000f && item == "Dinoup" || hiscore >= 200000f && item == "lhamaup";
 		Assert.Equal(allowed, PlayerPrefs.GetInt("gold") < gold);
