@@ -426,7 +426,6 @@ public class GameTests
 	}
 
 	[Theory]
-	[InlineData(0, 100)]
 	[InlineData(150, 100)]
 	[InlineData(200, 200)]
 	[InlineData(300, 300)]

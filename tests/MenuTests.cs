@@ -125,7 +125,8 @@ public class MenuTests
 		Unibiller.CompleteNextPurchase();
 		Buy("shopremoveads");
 		Assert.Equal(1, PlayerPrefs.GetInt("removeads"));
-		Assert.Equal(1, Play.Count("setaverde(Clone)"));
+		Vector3 item = Play.Find("shopremoveads").transform.position;
+		Assert.Contains(Engine.objects, g => g.name == "setaverde(Clone)" && g.transform.position.x == item.x && g.transform.position.z == item.z - 1f);
 	}
 
 	[Fact]
