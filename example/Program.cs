@@ -12,6 +12,7 @@ public static class Program
 	{
 		Engine.loadScene = Scenes.Build;
 		Engine.Load(0);
+		Engine.Frame();
 		Console.WriteLine(Screen());
 		string line;
 		while ((line = Console.ReadLine()) != null)
