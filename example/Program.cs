@@ -109,7 +109,8 @@ public static class Program
 			string view = c.x == Scenes.ShopView.x && c.y == Scenes.ShopView.y ? "shop" : c.x == Scenes.OptionsView.x && c.y == Scenes.OptionsView.y ? "options" : "menu";
 			GameObject dialog = GameObject.Find("confirmpurchase");
 			string confirm = dialog.transform.position.y > 0f ? " | confirm: " + GameObject.Find("upgrade").GetComponent<TextMesh>().text : "";
-			return "menu: screen " + view + ", gold" + gold.GetComponent<TextMesh>().text + confirm;
+			string items = view == "shop" ? ", items " + string.Join(" ", Scenes.ShopTags.Where(t => Point(t) != null)) : "";
+			return "menu: screen " + view + ", gold" + gold.GetComponent<TextMesh>().text + items + confirm;
 		}
 		return GameObject.Find("Optionback") != null ? "scene 2" : "loading";
 	}
