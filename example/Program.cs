@@ -35,8 +35,7 @@ public static class Program
 				return true;
 			case "key":
 				if (!Enum.TryParse(arg, out KeyCode key)) { Console.WriteLine("no key named " + arg); return true; }
-				Input.keysDown.Add(key);
-				Engine.Frame();
+				Key(key);
 				return true;
 			case "lang":
 				if (!Enum.TryParse(arg, out SystemLanguage language)) { Console.WriteLine("no language named " + arg); return true; }
@@ -59,10 +58,23 @@ public static class Program
 		for (int i = 0; i < n; i++) Engine.Frame();
 	}
 
+	/// <summary>A key down for one frame.</summary>
+	public static void Key(KeyCode key)
+	{
+		Input.keysDown.Add(key);
+		Engine.Frame();
+	}
+
+	/// <summary>The active object of that name, or a copy of it.</summary>
+	public static GameObject Find(string name)
+	{
+		return GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+	}
+
 	/// <summary>Where an active object of that name (or a copy of it) shows on the screen; null when it is not on it.</summary>
 	public static Vector3? Point(string name)
 	{
-		GameObject g = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+		GameObject g = Find(name);
 		if (g == null || UnityEngine.Camera.main == null) return null;
 		Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(g.transform.position);
 		return p.x >= 0f && p.x <= UnityEngine.Screen.width && p.y >= 0f && p.y <= UnityEngine.Screen.height ? p : (Vector3?)null;

@@ -32,7 +32,7 @@ public static class Play
 
 	public static LindomarMovement Hero { get { return Find("Lindomarsprite").GetComponent<LindomarMovement>(); } }
 
-	public static GameObject Find(string name) { return GameObject.Find(name) ?? GameObject.Find(name + "(Clone)"); }
+	public static GameObject Find(string name) { return Program.Find(name); }
 
 	public static int Count(string name) { return Engine.objects.Count(g => g.name == name && g.activeInHierarchy); }
 
@@ -45,11 +45,7 @@ public static class Play
 
 	public static void Touch(string name) { Program.Touch(Program.Point(name).Value); }
 
-	public static void Key(KeyCode key)
-	{
-		Input.keysDown.Add(key);
-		Engine.Frame();
-	}
+	public static void Key(KeyCode key) { Program.Key(key); }
 
 	/// <summary>Runs frames until the condition holds; false if it never did.</summary>
 	public static bool Until(Func<bool> condition, int most)
