@@ -169,7 +169,7 @@ public static class Scenes
 		GameObject tutorial = Box("Tutorial", -106f, -645f, -835f, 160f, 2f, 90f, "Tutorial");
 		var ts = tutorial.AddComponent<Tutorialscript>();
 		ts.tutorial = tutorial;
-		ts.quadrinhos = Box("Quadrinhos", -106f, -644f, -835f, 160f, 2f, 90f, "Quadrinhos");
+		ts.quadrinhos = Box("Quadrinhos", -106f, -644f, -835f, 160f, 2f, 90f, "Quadrinhos", tutorial);
 		GameObject Popup(string name)
 		{
 			GameObject p = Prefab(Box(name, -106f, -642f, -835f, 120f, 2f, 80f));

@@ -19,6 +19,8 @@ public class GameTests
 		Assert.Equal(1, PlayerPrefs.GetInt("tutorialcheck"));
 		Assert.False(Play.Hero.pause);
 		Assert.Null(Play.Find("Tutorial"));
+		Play.Click("Pause");
+		Assert.True(Play.Hero.pause);
 		Play.Load(1, 1, ("tutorialcheck", 1));
 		Assert.False(Play.Hero.pause);
 	}
