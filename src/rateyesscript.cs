@@ -1,14 +1,12 @@
 using UnityEngine;
 /// <summary>
-/// Rate button that opens the store page; Start destroys it immediately, so the click handler never
-/// runs.
+/// Rate button that opens the store page.
 /// </summary>
 public class rateyesscript : MonoBehaviour {
 	
 	// Use this for initialization
 	
 	void Start () {
-		Destroy(gameObject);
 		
 
 	}

@@ -406,7 +406,8 @@ public class GameTests
 		Die(lm);
 		Assert.Equal(20, PlayerPrefs.GetInt("morreu"));
 		Assert.NotNull(Play.Find("ratemenu"));
-		Assert.Null(Play.Find("rateyes"));
+		Play.Click("rateyes");
+		Assert.Contains("OpenURL: market://details?id=", Play.output.ToString());
 		Play.Click("rateno");
 		Assert.Null(Play.Find("ratemenu"));
 	}
