@@ -275,8 +275,9 @@ public static class Scenes
 		sword.AddComponent<Freyrhitbox>();
 		hb.freyrsword = sword;
 		hb.heimdallseta = Prefab(Sprite("Seta Heimdall", 0f, -660f, 0f));
-		hb.Corvoprefab = Prefab(Sprite("Corvo", 0f, -686f, 0f));
+		hb.Corvoprefab = Prefab(Box("Corvo", 0f, -686f, 0f, 10f, 10f, 10f));
 		hb.Corvoprefab.AddComponent<AnimatedTextureUV>();
+		hb.Corvoprefab.AddComponent<Corvo>();
 		GameObject horse = Box("Horse", -200f, -684f, -853f, 20f, 40f, 20f);
 		horse.AddComponent<Horseanimation>().dinoobject = horse;
 		GameObject fenrir = Box("Fenrir", -200f, -684f, -853f, 20f, 40f, 20f);

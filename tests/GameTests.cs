@@ -198,6 +198,25 @@ public class GameTests
 		}
 	}
 
+	[Fact]
+	public void Odin_ravens_fly_right_and_kill_the_aliens_on_their_lane()
+	{
+		LindomarMovement lm = Play.Run(6);
+		lm.HP = 100000;
+		Play.Until(() => Hitbox.estatuanova, 1000);
+		lm.estatuasprite.renderer.material.mainTexture = lm.texturaestatua[2];
+		Play.Until(() => lm.estatua.x - lm.lindomar.x < 22f, 600);
+		Play.Key(KeyCode.Space);
+		Assert.True(Play.Until(() => Play.Count("Corvo(Clone)") > 0, 60));
+		GameObject raven = Play.Find("Corvo");
+		Vector3 start = raven.transform.position;
+		Play.Frames(10);
+		Assert.True(raven.transform.position.x > start.x + 5f);
+		GameObject alien = Play.Alien(raven.transform.position.x + 15f, start.z);
+		Assert.True(Play.Until(() => !alien.activeInHierarchy, 20));
+		Assert.True(Play.Dead > 0);
+	}
+
 	[Theory]
 	[InlineData("thorbonus")]
 	[InlineData("lokibonus")]
