@@ -60,7 +60,7 @@ public class Alienimpact : MonoBehaviour
 						// before contador is reset.
 						if (Hitboxdetection.contador > 3)
 						{
-	                    	coletavelexplosion = (GameObject)Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), new Quaternion (0f, 0f, 0f, 0f));
+	                    	coletavelexplosion = (GameObject)Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), Quaternion.identity);
 						}
 
 	                    Hitboxdetection.contador = 0;

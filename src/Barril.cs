@@ -67,19 +67,17 @@ public class Barril : MonoBehaviour
 		
 		index++;
 		// With start 1 and end 4 the frame cycles 1, 2, 3 and back to 1, so frame 0 never shows.
-		index = index % (endFrame-startFrame) + startFrame;
+		int frame = index % (endFrame-startFrame) + startFrame;
 		
 		// Size of every tile
 		float tileWidth = 1.0f / colCount; 
 		float tileHeight = 1.0f / rowCount; 
 		Vector2 size = new Vector2 (tileWidth, tileHeight);
-		// Scaling the tile by 1/10 shows only a tenth of each cell.
-		Vector2 sizeredux = new Vector2 (tileWidth/10, tileHeight/10);
 		
 		// split into horizontal and vertical index
 		
-		int uIndex = index % colCount;
-		int vIndex = index / colCount;
+		int uIndex = frame % colCount;
+		int vIndex = frame / colCount;
 		
 		
 		// build offset
@@ -88,8 +86,8 @@ public class Barril : MonoBehaviour
 		float offsetY = (float)(1-size.y - vIndex * size.y);
 		Vector2 offset = new Vector2 (offsetX, offsetY);
 		renderer.material.SetTextureOffset("_MainTex", offset);
-		renderer.material.SetTextureScale("_MainTex", sizeredux);
+		renderer.material.SetTextureScale("_MainTex", size);
 		renderer.material.SetTextureOffset("_Mask", offset);
-		renderer.material.SetTextureScale("_Mask", sizeredux);
+		renderer.material.SetTextureScale("_Mask", size);
 	}
 }

@@ -27,7 +27,7 @@ public class GameoverHUD : MonoBehaviour
 			hud.z -= speed * Time.deltaTime;
 			speed -= 0.08f;
 		}
-		else
+		else if (!LindomarMovement.gameover)
 		{
 			// Outside game over, the position and speed are reset every frame so the slide always
 			// starts fresh.

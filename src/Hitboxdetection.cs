@@ -217,8 +217,11 @@ public Lokiscreen Lokiscreen;
 		Lokiscreen.i = 0;
 		Lokiscreen.spriteframerate =0;
 		timerloki = 0;
-		loki = true;
+		// A second Loki while one runs keeps the speed saved by the first.
+		if (loki == false) {
 		gamespeedbackup = LindomarMovement.gamespeed;
+		}
+		loki = true;
 		// Keeps the pre-boost speed so Update can bring speed back to it; Loki doubles the speed.
 		LindomarMovement.gamespeed = LindomarMovement.gamespeed*2f;
 	}
@@ -302,7 +305,7 @@ public Lokiscreen Lokiscreen;
 			// tier. Example: 12 becomes 13, is clamped back to 12, and still scores 100+800.
 			if( (contador > 12) && (contadorbonus ==false)){
 			contador =12;
-				
+			contadorparticle =false;
 		}
 			scoremovable.y =-655;
 			scorebox.transform.position = scoremovable;
@@ -317,8 +320,8 @@ public Lokiscreen Lokiscreen;
 			scorebox.renderer.material.SetTexture("_Mask",alpha[3]);
 		}
 		// Bursts only when a new tier is first reached.
-		if( contador == 4 || contador == 8 || contador == 12 || (contador == 16 && contadorparticle==true)){
-			GameObject explode = (GameObject)Instantiate(coletavelexplosionprefab , new Vector3(scorebox.transform.position.x , -654.8f , scorebox.transform.position.z) , new Quaternion(0, 0 , 0 , 0));
+		if( contador == 4 || contador == 8 || (contador == 12 && contadorparticle==true) || (contador == 16 && contadorparticle==true)){
+			GameObject explode = (GameObject)Instantiate(coletavelexplosionprefab , new Vector3(scorebox.transform.position.x , -654.8f , scorebox.transform.position.z) , Quaternion.identity);
 		contadorparticle =false;
 	}
 	}

@@ -1295,7 +1295,6 @@ public class LindomarMovement : MonoBehaviour
 			}
 		
 		var size = new Vector2(1.0f / colCount, 1.0f / rowCount);
-		var size2 = new Vector2((1.0f / colCount)/10, (1.0f / rowCount)/10);
 		var currentColIndex = index % colCount;
 		var currentRowIndex = index / colCount;
 		var offsetx = (currentColIndex * size.x);
@@ -1307,8 +1306,6 @@ public class LindomarMovement : MonoBehaviour
 		// Writes to the renderer of this script's own GameObject, not to lindomarsprite's
 		// renderer.
 		renderer.material.SetTextureOffset ("_MainTex", offset);
-		// The texture scale is one tenth of the cell size, not the cell size, so each call shows a
-		// tenth of a cell in each direction.
-		renderer.material.SetTextureScale("_MainTex", size2);
+		renderer.material.SetTextureScale("_MainTex", size);
 	}
 }

@@ -19,20 +19,22 @@ public class aleanim : MonoBehaviour {
 	void FixedUpdate () {
 	
 		Color a = renderer.material.color;
-		if (a.a <= 0.9f){
+		if (a.a <= 0.7f && fade){
 			fade = false;
 			appear = true;
+			i = a.a;
 		}	
-		if ( renderer.material.color.a >= 0.7f ){
+		if ( renderer.material.color.a >= 0.9f && appear ){
 			appear = false;
 			fade = true;
+			i = a.a;
 		}
 		
 		if (fade){
 			color = renderer.material.color;
 			color.a = i;
-			// The target alpha i keeps running away from the current alpha, so Lerp keeps pulling
-			// until a threshold flips the direction.
+			// The target alpha i starts at the alpha where the direction flipped and runs away from
+			// it, so Lerp keeps pulling until the other threshold flips the direction.
 			i -= 0.4f;
 			renderer.material.color = Color.Lerp(renderer.material.color, color, Time.deltaTime/2);
 			

@@ -199,6 +199,7 @@ public class bossgosmamove : MonoBehaviour {
 			timer2 = 0;
 			t2 = true;
 			stopvec = false;
+			begin = false;
 		}
 		// Retreat accelerates until speed reaches 1.7. The sprite is mirrored, and the spawner is
 		// unpaused when the boss is destroyed.

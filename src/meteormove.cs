@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A spinning meteor holds for 0.5 s, then flies left at 3.5 units per frame. Past x = -60 it
-/// stops, explodes after 0.5 s and is destroyed after 4 s.
+/// stops, explodes after 0.5 s, flies on left and is destroyed after 4 s.
 /// </summary>
 public class meteormove : MonoBehaviour {
 

@@ -35,6 +35,7 @@ public class GameTests
 		Assert.True(lm.gamespeed > 60f && lm.score > 100f, Program.Screen());
 		Assert.True(lm.backgroundimage.transform.position.x < background);
 		Assert.NotEmpty(GameObject.FindGameObjectsWithTag("Alien"));
+		Assert.Equal(new Vector2(1f / 7, 1f / 4), lm.renderer.material.GetTextureScale("_MainTex"));
 	}
 
 	[Fact]
@@ -171,6 +172,13 @@ public class GameTests
 		Assert.False(Hitbox.estatuanova);
 		Assert.True(Hitbox.loki && lm.Hitboxdetection.Lokiscreen.Lokiscreenactivate);
 		Assert.True(lm.gamespeed > speed + 4f);
+		Play.Find("Plataforma").SetActive(false);
+		Play.Frames(40);
+		Hitbox.estatuanova = true;
+		lm.estatua.x = lm.lindomar.x + 15f;
+		Play.Key(KeyCode.Space);
+		Assert.True(Play.Until(() => !Hitbox.loki, 1200));
+		Assert.True(lm.gamespeed > speed && lm.gamespeed < speed + 10f, Program.Screen());
 	}
 
 	[Theory]
@@ -340,6 +348,11 @@ public class GameTests
 		}
 		Assert.Equal(10, move.vida);
 		Assert.True(lm.score - score >= 500f);
+		float stop = boss.transform.position.x;
+		Assert.True(Play.Until(() => boss.transform.position.x > stop, 300));
+		Play.Key(KeyCode.Space);
+		Play.Frames(40);
+		Assert.Equal(10, move.vida);
 		Assert.True(Play.Until(() => !spawner.pauseboss, 1500));
 		Play.Frames(1);
 		Assert.Null(GameObject.FindGameObjectWithTag("gosmatag"));
@@ -399,6 +412,11 @@ public class GameTests
 		Play.Frames(120);
 		Assert.Equal(-858f, Play.Find("lapide").transform.position.z, 2);
 		Assert.Equal("2", lm.goldcountplayagain.text);
+		Transform panel = Play.Find("GameoverHUD").transform;
+		Play.Frames(1000);
+		float end = panel.position.z;
+		Play.Frames(100);
+		Assert.Equal(end, panel.position.z);
 		Play.Click("playagain");
 		Assert.False(lm.gameover);
 		Assert.True(lm.score < 5f && lm.HP == 100);

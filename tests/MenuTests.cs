@@ -33,6 +33,9 @@ public class MenuTests
 		float arrow = Play.Find("Shoparrow").transform.position.y;
 		Play.Frames(5);
 		Assert.NotEqual(arrow, Play.Find("Shoparrow").transform.position.y);
+		Material logo = Play.Find("aleanim").renderer.material;
+		float[] alpha = Enumerable.Range(0, 300).Select(i => { Play.Frames(1); return logo.color.a; }).ToArray();
+		Assert.True(alpha.Min() > 0.6f && alpha.Max() < 1f && alpha.Skip(150).Max() > 0.85f, alpha.Min() + " " + alpha.Max());
 		Play.Click("Options");
 		Assert.Equal(Scenes.OptionsView.x, CameraAt.x);
 		Play.Click("backtomenu");

@@ -32,6 +32,7 @@ namespace UnityEngine
 		public Texture GetTexture(string propertyName) { return textures.TryGetValue(propertyName, out Texture t) ? t : null; }
 		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
 		public void SetTextureScale(string propertyName, Vector2 scale) { scales[propertyName] = scale; }
+		public Vector2 GetTextureScale(string propertyName) { return scales[propertyName]; }
 
 		internal Material Copy()
 		{
