@@ -250,6 +250,7 @@ public class bossgosmamove : MonoBehaviour {
 			timer2 = 0;
 			t2 = true;
 			stopvec = false;
+			begin = false;
 			tempo += Time.deltaTime;
 			if (tempo >= 0.25f && tempo < 0.5f){
 					gameObject.renderer.material.color = Color.white;
