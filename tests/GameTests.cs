@@ -2,13 +2,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Scene 1: the run (J7 to J18), then the rules the run rests on.</summary>
+/// <summary>Scene 1: the run, then the rules the run rests on.</summary>
 public class GameTests
 {
 	static Hitboxdetection Hitbox { get { return Play.Hero.Hitboxdetection; } }
 
 	[Fact]
-	public void J07_Intro_tutorial_pages_then_comic_then_play()
+	public void Intro_tutorial_pages_then_comic_then_play()
 	{
 		Play.Load(1);
 		Assert.True(Play.Hero.pause);
@@ -26,7 +26,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J08_Run_moves_the_hero_in_and_grows_speed_and_score()
+	public void Run_moves_the_hero_in_and_grows_speed_and_score()
 	{
 		LindomarMovement lm = Play.Run();
 		float background = lm.backgroundimage.transform.position.x;
@@ -39,7 +39,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J08_First_obstacle_pauses_once_with_a_popup_and_a_tap_resumes()
+	public void First_obstacle_pauses_once_with_a_popup_and_a_tap_resumes()
 	{
 		Play.Load(1, 3, ("tutorialcheck", 1), ("estatuatutorial", 6), ("coletaveltutorial", 3), ("ragetutorial", 1));
 		LindomarMovement lm = Play.Hero;
@@ -57,7 +57,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J09_Jump_and_double_jump_from_key_and_touch()
+	public void Jump_and_double_jump_from_key_and_touch()
 	{
 		LindomarMovement lm = Play.Run();
 		Play.Frames(150);
@@ -75,7 +75,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J10_Punch_kills_the_alien_in_reach_scores_and_fills_energy()
+	public void Punch_kills_the_alien_in_reach_scores_and_fills_energy()
 	{
 		LindomarMovement lm = Play.Run();
 		Play.Frames(150);
@@ -98,7 +98,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J11_A_touching_alien_costs_25_HP_and_one_landed_on_dies()
+	public void A_touching_alien_costs_25_HP_and_one_landed_on_dies()
 	{
 		LindomarMovement lm = Play.Run();
 		Play.Frames(150);
@@ -121,7 +121,7 @@ public class GameTests
 	static Plataforma Obstacle() { return Play.Find("Plataforma").GetComponent<Plataforma>(); }
 
 	[Fact]
-	public void J12_Obstacle_warns_and_a_jump_onto_the_big_wall_raises_the_ground()
+	public void Obstacle_warns_and_a_jump_onto_the_big_wall_raises_the_ground()
 	{
 		LindomarMovement lm = Play.Run(3);
 		lm.HP = 100000;
@@ -159,7 +159,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J13_Punching_a_statue_grants_its_power()
+	public void Punching_a_statue_grants_its_power()
 	{
 		LindomarMovement lm = Play.Run(6);
 		lm.HP = 100000;
@@ -247,7 +247,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J14_Rage_special_drains_the_bar_then_restores_HP_and_kills_aliens()
+	public void Rage_special_drains_the_bar_then_restores_HP_and_kills_aliens()
 	{
 		LindomarMovement lm = Charged();
 		Play.Touch("Especial");
@@ -309,7 +309,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J15_Laser_alien_glides_in_and_its_laser_costs_300_HP()
+	public void Laser_alien_glides_in_and_its_laser_costs_300_HP()
 	{
 		LindomarMovement lm = Play.Run(1);
 		lm.HP = 100000;
@@ -321,7 +321,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J16_Slime_boss_throws_meteors_charges_and_takes_punches()
+	public void Slime_boss_throws_meteors_charges_and_takes_punches()
 	{
 		LindomarMovement lm = Play.Run(1);
 		lm.HP = 100000;
@@ -359,7 +359,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J17_Pause_resume_mute_restart_and_back_to_menu()
+	public void Pause_resume_mute_restart_and_back_to_menu()
 	{
 		LindomarMovement lm = Play.Run(1);
 		Play.Frames(150);
@@ -398,7 +398,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void J18_Death_saves_gold_hiscore_and_deaths_then_play_again_restarts()
+	public void Death_saves_gold_hiscore_and_deaths_then_play_again_restarts()
 	{
 		LindomarMovement lm = Play.Run(1, ("gold", 3));
 		Play.Frames(150);

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Scene 0: the menu, the options and the shop (J1 to J6), then the shop's rules.</summary>
+/// <summary>Scene 0: the menu, the options and the shop, then the shop's rules.</summary>
 public class MenuTests
 {
 	static Vector3 CameraAt { get { return UnityEngine.Camera.main.transform.position; } }
@@ -26,7 +26,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J01_Main_menu_moves_between_screens_and_starts_a_run()
+	public void Main_menu_moves_between_screens_and_starts_a_run()
 	{
 		Play.Load(0, 1, ("gold", 7));
 		Assert.Equal(": 7", Play.Find("Goldcountermenu").GetComponent<TextMesh>().text);
@@ -53,7 +53,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J01_Portuguese_system_gets_Portuguese_art_and_text()
+	public void Portuguese_system_gets_Portuguese_art_and_text()
 	{
 		Engine.Reset();
 		Application.systemLanguage = SystemLanguage.Portuguese;
@@ -69,7 +69,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J02_Options_reenable_the_tutorial_mail_quit_and_open_scene_2()
+	public void Options_reenable_the_tutorial_mail_quit_and_open_scene_2()
 	{
 		Play.Load(0, 1, ("tutorialcheck", 1));
 		Play.Click("Options");
@@ -89,7 +89,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J03_Shop_drags_confirms_and_spends_gold()
+	public void Shop_drags_confirms_and_spends_gold()
 	{
 		Play.Load(0, 1, ("gold", 100), ("pts8up", 1));
 		Assert.Equal(1, Play.Count("setaverde(Clone)"));
@@ -115,7 +115,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J04_Money_purchases_answer_unpaid_unless_a_test_completes_them()
+	public void Money_purchases_answer_unpaid_unless_a_test_completes_them()
 	{
 		Play.Load(0, 1, ("gold", 10));
 		Play.Click("Shop");
@@ -133,7 +133,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J05_Free_gold_prompt_opens_the_page_then_grants_50_gold_once()
+	public void Free_gold_prompt_opens_the_page_then_grants_50_gold_once()
 	{
 		Play.Load(0, 1, ("gold", 5));
 		Play.Click("Shop");
@@ -151,7 +151,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J06_Interstitial_requested_at_menu_start_and_shown_when_the_shop_opens()
+	public void Interstitial_requested_at_menu_start_and_shown_when_the_shop_opens()
 	{
 		Play.Load(0);
 		Play.Click("Shop");
