@@ -43,7 +43,6 @@ public class Alienimpact : MonoBehaviour
 	{
 		if (target.gameObject.name == "Lindomarsprite") 
 		{
-			    GameObject coletavelexplosion;
                 Vector3 alienpos = transform.position;
                 
                 // Only aliens no more than 9 units below the hero in z hurt him; contacts further
@@ -60,7 +59,7 @@ public class Alienimpact : MonoBehaviour
 						// before contador is reset.
 						if (Hitboxdetection.contador > 3)
 						{
-	                    	coletavelexplosion = (GameObject)Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), Quaternion.identity);
+	                    	Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), Quaternion.identity);
 						}
 
 	                    Hitboxdetection.contador = 0;

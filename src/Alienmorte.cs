@@ -33,8 +33,8 @@ public class Alienmorte : MonoBehaviour {
 			int v = index % 7;
 			int u = index / 7;
 				
-			float offsetx =  (float)(v * size.x);
-			float offsety = (float)(1 - size.y - u * size.y);
+			float offsetx =  v * size.x;
+			float offsety = 1 - size.y - u * size.y;
 			
 			Vector2 offset = new Vector2 (offsetx, offsety);
 			renderer.material.SetTextureOffset ("_MainTex", offset);
@@ -60,8 +60,8 @@ public class Alienmorte : MonoBehaviour {
 				int v = index % 7;
 				int u = index / 7;
 				
-				float offsetx =  (float)(v * size.x);
-				float offsety = (float)(1 - size.y - u * size.y);
+				float offsetx =  v * size.x;
+				float offsety = 1 - size.y - u * size.y;
 				
 				Vector2 offset = new Vector2 (offsetx, offsety);
 				renderer.material.SetTextureOffset ("_MainTex", offset);
@@ -87,8 +87,8 @@ public class Alienmorte : MonoBehaviour {
 				int v = index % 5;
 				int u = index / 5;
 				
-				float offsetx =  (float)(v * size.x);
-				float offsety = (float)(1 - size.y - u * size.y);
+				float offsetx =  v * size.x;
+				float offsety = 1 - size.y - u * size.y;
 				
 				Vector2 offset = new Vector2 (offsetx, offsety);
 				renderer.material.SetTextureOffset ("_MainTex", offset);
@@ -152,9 +152,9 @@ public class Alienmorte : MonoBehaviour {
 		
 		// build offset
 		
-		float offsetX =  (float)(uIndex * size.x);
+		float offsetX =  uIndex * size.x;
 		// Texture rows count from the bottom in UV space, so the top row sits at 1 - tileHeight.
-		float offsetY = (float)(1-size.y - vIndex * size.y);
+		float offsetY = 1-size.y - vIndex * size.y;
 		Vector2 offset = new Vector2 (offsetX, offsetY);
 		renderer.material.SetTextureOffset("_MainTex", offset);
 		renderer.material.SetTextureScale("_MainTex", size);

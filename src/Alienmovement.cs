@@ -98,7 +98,7 @@ public class Alienmovement : MonoBehaviour
         // degrees on y.
         if (showpoints == true)
         {
-            GameObject pontuacao = (GameObject)Instantiate(pontuacaoprefab, new Vector3(target.transform.position.x, target.transform.position.y, target.transform.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(pontuacaoprefab, new Vector3(target.transform.position.x, target.transform.position.y, target.transform.position.z), Quaternion.Euler(0, 180, 0));
         }
 
         //------------------------------------

@@ -82,8 +82,8 @@ public class Barril : MonoBehaviour
 		
 		// build offset
 		
-		float offsetX =  (float)(uIndex * size.x);
-		float offsetY = (float)(1-size.y - vIndex * size.y);
+		float offsetX =  uIndex * size.x;
+		float offsetY = 1-size.y - vIndex * size.y;
 		Vector2 offset = new Vector2 (offsetX, offsetY);
 		renderer.material.SetTextureOffset("_MainTex", offset);
 		renderer.material.SetTextureScale("_MainTex", size);

@@ -119,8 +119,8 @@ public class Energybarpower : MonoBehaviour
 	/// </summary>
 	public void atirarlaser()
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(laser, new Vector3(Horseanimation.dinoobject.transform.position.x + 88.66f, (0f - 652.863f), Horseanimation.dinoobject.transform.position.z + 12f), laser.transform.rotation);
-		gameObject.tag = "laser";
+		GameObject newlaser = (GameObject)UnityEngine.Object.Instantiate(laser, new Vector3(Horseanimation.dinoobject.transform.position.x + 88.66f, -652.863f, Horseanimation.dinoobject.transform.position.z + 12f), laser.transform.rotation);
+		newlaser.tag = "laser";
 		LindomarMovement.lindomarsprite.audio.PlayOneShot(tinker);
 	}
 
@@ -129,9 +129,7 @@ public class Energybarpower : MonoBehaviour
 	/// </summary>
 	public void Matartodososaliensdatela()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Alien");
-		GameObject[] array2 = array;
-		foreach (GameObject g in array2)
+		foreach (GameObject g in GameObject.FindGameObjectsWithTag("Alien"))
 		{
 			Alienmovement.Mataralien(g, false);
 			LindomarMovement.score += 100f;
@@ -140,15 +138,12 @@ public class Energybarpower : MonoBehaviour
 
 	public void Destruirtap()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Horsetap");
-		UnityEngine.Object.Destroy(gameObject);
+		UnityEngine.Object.Destroy(GameObject.FindGameObjectWithTag("Horsetap"));
 	}
 
 	public void Destruirlaser()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("laser");
-		GameObject[] array2 = array;
-		foreach (GameObject obj in array2)
+		foreach (GameObject obj in GameObject.FindGameObjectsWithTag("laser"))
 		{
 			UnityEngine.Object.Destroy(obj);
 		}
@@ -156,9 +151,7 @@ public class Energybarpower : MonoBehaviour
 
 	public void Matarbigalien()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Alienbig");
-		GameObject[] array2 = array;
-		foreach (GameObject g in array2)
+		foreach (GameObject g in GameObject.FindGameObjectsWithTag("Alienbig"))
 		{
 			Alienmovement.Mataralien(g, false);
 			LindomarMovement.score += 100f;
@@ -210,8 +203,8 @@ public class Energybarpower : MonoBehaviour
 			{
 				LindomarMovement.lindomarsprite.audio.PlayOneShot(stomp);
 				Thorult.thorultobj.SetActive(false);
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(thorultexplosion, new Vector3(LindomarMovement.lindomar.x - 1.2f, thorultexplosion.transform.position.y, thorultexplosion.transform.position.z), thorultexplosion.transform.rotation);
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(whiteshit, whiteshit.transform.position, whiteshit.transform.rotation);
+				UnityEngine.Object.Instantiate(thorultexplosion, new Vector3(LindomarMovement.lindomar.x - 1.2f, thorultexplosion.transform.position.y, thorultexplosion.transform.position.z), thorultexplosion.transform.rotation);
+				UnityEngine.Object.Instantiate(whiteshit, whiteshit.transform.position, whiteshit.transform.rotation);
 				if (ragecheck == 1)
 				{
 					LindomarMovement.score += 120000f;
@@ -292,13 +285,13 @@ public class Energybarpower : MonoBehaviour
 			timer = true;
 			begin = false;
 			framerate = 2f;
-			LindomarMovement.filtro.y = (0f - 698.6f);
+			LindomarMovement.filtro.y = -698.6f;
 			LindomarMovement.planefiltropreto.transform.position = LindomarMovement.filtro;
 			ativenergy = false;
 		}
 		if (random == 1 && Hitboxdetection.energy == 26 && !timer)
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+			UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
 			LindomarMovement.lindomarsprite.audio.PlayOneShot(Carneporco.coletavel);
 			Dinoanimation.dinoobject.SetActive(true);
 			if (ragecheck != 1)
@@ -326,20 +319,20 @@ public class Energybarpower : MonoBehaviour
 			timer = true;
 			begin = false;
 			framerate = 2f;
-			LindomarMovement.filtro.y = (0f - 698.6f);
+			LindomarMovement.filtro.y = -698.6f;
 			LindomarMovement.planefiltropreto.transform.position = LindomarMovement.filtro;
 			ativenergy = false;
 		}
 		if (random == 2 && Hitboxdetection.energy == 26 && !timer)
 		{
 			bigalien = true;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
-			GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(LindomarMovement.Alientesteprefab, new Vector3(-70.9408f, (0f - 691.8f), (0f - 842.2172f)), LindomarMovement.alienspawnpoint.transform.rotation);
-			GameObject gameObject3 = (GameObject)UnityEngine.Object.Instantiate(horsetap, horsetap.transform.position, horsetap.transform.rotation);
-			gameObject2.gameObject.tag = "Alienbig";
-			gameObject2.gameObject.name = "Alienbigman";
-			gameObject2.gameObject.AddComponent("Alienbigtreme");
-			gameObject2.transform.localScale = new Vector3(70f, 52f, 1f);
+			UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+			GameObject alienbig = (GameObject)UnityEngine.Object.Instantiate(LindomarMovement.Alientesteprefab, new Vector3(-70.9408f, -691.8f, -842.2172f), LindomarMovement.alienspawnpoint.transform.rotation);
+			UnityEngine.Object.Instantiate(horsetap, horsetap.transform.position, horsetap.transform.rotation);
+			alienbig.gameObject.tag = "Alienbig";
+			alienbig.gameObject.name = "Alienbigman";
+			alienbig.gameObject.AddComponent("Alienbigtreme");
+			alienbig.transform.localScale = new Vector3(70f, 52f, 1f);
 			LindomarMovement.lindomarsprite.audio.PlayOneShot(Carneporco.coletavel);
 			Horseanimation.dinoobject.SetActive(true);
 			hpbackup = LindomarMovement.HP;
@@ -364,7 +357,7 @@ public class Energybarpower : MonoBehaviour
 			timer = true;
 			begin = false;
 			framerate = 2f;
-			LindomarMovement.filtro.y = (0f - 698.6f);
+			LindomarMovement.filtro.y = -698.6f;
 			LindomarMovement.planefiltropreto.transform.position = LindomarMovement.filtro;
 			ativenergy = false;
 		}
@@ -375,24 +368,24 @@ public class Energybarpower : MonoBehaviour
 			invincible = true;
 			LindomarMovement.pular = false;
 			// Pushing z here starts the jump; the special ends in Update once z passes -859.
-			LindomarMovement.lindomar.z = (0f - 858.9f);
+			LindomarMovement.lindomar.z = -858.9f;
 			LindomarMovement.pular = true;
 			framerate = 6f;
 			velocidadeespecial = 5f;
 			LindomarMovement.jumpspeed = 250f;
 			bigalien = true;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
-			GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(LindomarMovement.Alientesteprefab, new Vector3(LindomarMovement.lindomar.x + 40f, (0f - 691.8f), (0f - 842.2172f)), LindomarMovement.alienspawnpoint.transform.rotation);
-			gameObject2.gameObject.tag = "Alienbig";
-			gameObject2.gameObject.name = "Alienbigman";
-			gameObject2.gameObject.AddComponent("Alienbigtreme");
-			gameObject2.transform.localScale = new Vector3(70f, 52f, 1f);
+			UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+			GameObject alienbig = (GameObject)UnityEngine.Object.Instantiate(LindomarMovement.Alientesteprefab, new Vector3(LindomarMovement.lindomar.x + 40f, -691.8f, -842.2172f), LindomarMovement.alienspawnpoint.transform.rotation);
+			alienbig.gameObject.tag = "Alienbig";
+			alienbig.gameObject.name = "Alienbigman";
+			alienbig.gameObject.AddComponent("Alienbigtreme");
+			alienbig.transform.localScale = new Vector3(70f, 52f, 1f);
 			LindomarMovement.lindomarsprite.audio.PlayOneShot(Carneporco.coletavel);
 			hpbackup = LindomarMovement.HP;
 			timer = true;
 			gamespeedbackup = LindomarMovement.gamespeed;
 			begin = false;
-			LindomarMovement.filtro.y = (0f - 698.6f);
+			LindomarMovement.filtro.y = -698.6f;
 			LindomarMovement.planefiltropreto.transform.position = LindomarMovement.filtro;
 			ativenergy = false;
 		}
@@ -420,7 +413,7 @@ public class Energybarpower : MonoBehaviour
 		if (timer)
 		{
 			// The hammer special ends on position rather than on drained energy.
-			if (LindomarMovement.lindomar.z < (0f - 859f) && random == 3)
+			if (LindomarMovement.lindomar.z < -859f && random == 3)
 			{
 				stopespecial();
 			}
@@ -449,7 +442,7 @@ public class Energybarpower : MonoBehaviour
 							ativenergy = false;
 							if (random == 1 || random == 2)
 							{
-								GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+								UnityEngine.Object.Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1f, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
 								Dinoanimation.dinoobject.SetActive(false);
 								Horseanimation.dinoobject.SetActive(false);
 							}
@@ -525,15 +518,15 @@ public class Energybarpower : MonoBehaviour
 		{
 			index = 0;
 		}
-		float x = 1f / (float)colCount;
-		float y = 1f / (float)rowCount;
-		Vector2 size = new Vector2(x, y);
-		int num = index % colCount;
-		int num2 = index / colCount;
-		float x2 = (float)((double)((float)num * size.x));
+		float tileWidth = 1f / colCount;
+		float tileHeight = 1f / rowCount;
+		Vector2 size = new Vector2(tileWidth, tileHeight);
+		int uIndex = index % colCount;
+		int vIndex = index / colCount;
+		float offsetX = uIndex * size.x;
 		// Rows count from the top, so V is flipped: row 0 sits at 1 - height.
-		float y2 = (float)(1.0 - (double)size.y - (float)num2 * (double)size.y);
-		Vector2 offset = new Vector2(x2, y2);
+		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
+		Vector2 offset = new Vector2(offsetX, offsetY);
 		base.renderer.material.SetTextureOffset("_MainTex", offset);
 		base.renderer.material.SetTextureScale("_MainTex", size);
 		base.renderer.material.SetTextureOffset("_Mask", offset);

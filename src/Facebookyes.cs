@@ -42,7 +42,7 @@ public class Facebookyes : MonoBehaviour
 		if (timer > 1f)
 		{
 			timerbool = false;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(screengold, screengold.transform.position, screengold.transform.rotation);
+			UnityEngine.Object.Instantiate(screengold, screengold.transform.position, screengold.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}

@@ -321,7 +321,7 @@ public Lokiscreen Lokiscreen;
 		}
 		// Bursts only when a new tier is first reached.
 		if( contador == 4 || contador == 8 || (contador == 12 && contadorparticle==true) || (contador == 16 && contadorparticle==true)){
-			GameObject explode = (GameObject)Instantiate(coletavelexplosionprefab , new Vector3(scorebox.transform.position.x , -654.8f , scorebox.transform.position.z) , Quaternion.identity);
+			Instantiate(coletavelexplosionprefab , new Vector3(scorebox.transform.position.x , -654.8f , scorebox.transform.position.z) , Quaternion.identity);
 		contadorparticle =false;
 	}
 	}
@@ -571,7 +571,7 @@ public Lokiscreen Lokiscreen;
 		int vIndex = index / colCount;
 	    // build offset
 		// v coordinate is the bottom of the image in opengl so we need to invert.
-		float offsetX = (float)(uIndex * size.x);
+		float offsetX = uIndex * size.x;
 		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
 		Vector2 offset = new Vector2(offsetX,offsetY);
 		thorgameobject.renderer.material.SetTextureOffset ("_MainTex", offset);
@@ -596,7 +596,7 @@ public Lokiscreen Lokiscreen;
 		int vIndex = index2 / colCount;
 	    // build offset
 		// v coordinate is the bottom of the image in opengl so we need to invert.
-		float offsetX = (float)(uIndex * size.x);
+		float offsetX = uIndex * size.x;
 		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
 		Vector2 offset = new Vector2(offsetX,offsetY);
 		thorshieldobject.renderer.material.SetTextureOffset ("_MainTex", offset);

@@ -72,7 +72,7 @@ public class Horseanimation : MonoBehaviour {
 		int vIndex = index / colCount;
 		// build offset
 		// v coordinate is the bottom of the image in opengl so we need to invert.
-		float offsetX = (float)(uIndex * size.x);
+		float offsetX = uIndex * size.x;
 		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
 		Vector2 offset = new Vector2(offsetX,offsetY);
 		renderer.material.SetTextureOffset ("_MainTex", offset);

@@ -36,7 +36,7 @@ public class Horselaser : MonoBehaviour {
 			Alienscript = GameObject.Find("Alienbigman");
 			Alienbigtreme a = (Alienbigtreme)Alienscript.GetComponent(typeof(Alienbigtreme));
 			Alienmovement b = (Alienmovement)Alienscript.GetComponent(typeof(Alienmovement));
-			GameObject pontuacaoprefabfab = (GameObject)Instantiate(b.pontuacaoprefab, a.alienbig, Quaternion.Euler( 0,180,0 ));
+			Instantiate(b.pontuacaoprefab, a.alienbig, Quaternion.Euler( 0,180,0 ));
 			a.starttremevida = false;
 			a.tremevidaesquerda = false;
 			a.tremevidadireita = true;
@@ -64,7 +64,7 @@ public class Horselaser : MonoBehaviour {
 		int vIndex = index / colCount;
 	    // build offset
 		// v coordinate is the bottom of the image in opengl so we need to invert.
-		float offsetX = (float)(uIndex * size.x);
+		float offsetX = uIndex * size.x;
 		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
 		Vector2 offset = new Vector2(offsetX,offsetY);
 		renderer.material.SetTextureOffset ("_MainTex", offset);

@@ -430,8 +430,7 @@ public class LindomarMovement : MonoBehaviour
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject tutorialplat;
-				tutorialplat = Instantiate(plattutorial, plattutorial.transform.position, plattutorial.transform.rotation) as GameObject;
+				Instantiate(plattutorial, plattutorial.transform.position, plattutorial.transform.rotation);
 				PlayerPrefs.SetInt("plataformatutorial", 4);
 			}	
 		}			
@@ -443,8 +442,7 @@ public class LindomarMovement : MonoBehaviour
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject estatuatut;
-				estatuatut = Instantiate(esttutorial, esttutorial.transform.position, esttutorial.transform.rotation) as GameObject;
+				Instantiate(esttutorial, esttutorial.transform.position, esttutorial.transform.rotation);
 				PlayerPrefs.SetInt("estatuatutorial", 6);
 			}	
 		}		
@@ -456,8 +454,7 @@ public class LindomarMovement : MonoBehaviour
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject coletaveltut;
-				coletaveltut = Instantiate(colettutprefab, colettutprefab.transform.position, colettutprefab.transform.rotation) as GameObject;
+				Instantiate(colettutprefab, colettutprefab.transform.position, colettutprefab.transform.rotation);
 				PlayerPrefs.SetInt("coletaveltutorial", 3);
 			}	
 		}
@@ -471,8 +468,7 @@ public class LindomarMovement : MonoBehaviour
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject ragetuto;
-				ragetuto = Instantiate(ragetutorialp, ragetutorialp.transform.position, ragetutorialp.transform.rotation) as GameObject;
+				Instantiate(ragetutorialp, ragetutorialp.transform.position, ragetutorialp.transform.rotation);
 				PlayerPrefs.SetInt("ragetutorial", 1);
 			}	
 		}

@@ -46,7 +46,7 @@ public class Meteorexpanim : MonoBehaviour {
 	    int vIndex = index / colCount;
 		
 		
-      	float offsetX = (float) (uIndex * size.x);
+      	float offsetX = uIndex * size.x;
       	// UV origin is at the bottom, so row 0 is placed at the top: with 3 rows, row 0 gets
       	// offset 1 - 1/3.
       	float offsetY = (float) (1.0 - size.y - vIndex * size.y);

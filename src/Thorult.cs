@@ -45,7 +45,7 @@ public class Thorult : MonoBehaviour {
 	    int vIndex = index / colCount;
 		
 		
-      	float offsetX = (float) (uIndex * size.x);
+      	float offsetX = uIndex * size.x;
       	float offsetY = (float) (1.0 - size.y - vIndex * size.y);
 		
 		Vector2 offset = new Vector2 (offsetX , offsetY);

@@ -1004,7 +1004,7 @@ public void Buyupgrade()
 
 	if (confirmobj.tag == "shopfb") {
 		
-		GameObject fb = (GameObject)Instantiate (screenfb, screenfb.transform.position, screenfb.transform.rotation);
+		Instantiate (screenfb, screenfb.transform.position, screenfb.transform.rotation);
 		
 		
 		

@@ -223,7 +223,7 @@ public class bossgosmamove : MonoBehaviour {
 				 Rx =Random.Range(0f,20f);
 			     Rz =Random.Range(-20f,25f);
 			    rotexplode = Random.Range(-90f,90f);
-				GameObject EXPLOSION = (GameObject)Instantiate(explosion,new Vector3(transform.position.x + Rx, transform.position.y + 5, transform.position.z +Rz), Quaternion.Euler(90f , rotexplode, 0));
+				Instantiate(explosion,new Vector3(transform.position.x + Rx, transform.position.y + 5, transform.position.z +Rz), Quaternion.Euler(90f , rotexplode, 0));
 				explosion.transform.rotation = Quaternion.Euler(90f , rotexplode, 0);
 				timerexplode = 0;
 			}

@@ -58,7 +58,7 @@ public class meteormove : MonoBehaviour {
 			}
 			if (timer2 >= 0.5f){
 					if (som){
-					GameObject exp = (GameObject)Instantiate(explosion,gameObject.transform.position,gameObject.transform.rotation);
+					Instantiate(explosion,gameObject.transform.position,gameObject.transform.rotation);
 					Lindomarscript.lindomarsprite.audio.PlayOneShot(tiny);
 					som = false;
 					}
