@@ -12,7 +12,7 @@ public class Alienbigtreme : MonoBehaviour {
 
 		Shader shader1;
 
-		bool herp;
+		bool capturestartx;
 
 		float startx;
 
@@ -23,7 +23,7 @@ public class Alienbigtreme : MonoBehaviour {
 		/// </summary>
 		void Start () 
 		{
-				herp = true;
+				capturestartx = true;
 				shader1 = Shader.Find ("==/Alpha Red with color");
 				gameObject.renderer.material.shader = shader1;
 				alienbig = gameObject.transform.position;
@@ -40,9 +40,9 @@ public class Alienbigtreme : MonoBehaviour {
 		{
 				if (starttremevida == true) {
 
-						// herp makes startx get captured once per shake; it is set to true only in
+						// capturestartx makes startx get captured once per shake; it is set to true only in
 						// Start, so later shakes reuse the first startx.
-						if (gameObject.tag == "gosmatag" && herp == true) {
+						if (gameObject.tag == "gosmatag" && capturestartx == true) {
 				
 								GameObject lindomarsprite = GameObject.Find ("Lindomarsprite");
 								LindomarMovement script = (LindomarMovement)lindomarsprite.GetComponent (typeof(LindomarMovement));
@@ -50,13 +50,13 @@ public class Alienbigtreme : MonoBehaviour {
 								// For "gosmatag" objects the shake is anchored 34 units to the
 								// right of the hero's x.
 								startx = script.lindomar.x + 34;
-								herp = false;
+								capturestartx = false;
 						}
 
-						if (gameObject.tag != "gosmatag" && herp == true) {
+						if (gameObject.tag != "gosmatag" && capturestartx == true) {
 				
 								startx = -70f;
-								herp = false;
+								capturestartx = false;
 						}
 						tremevida = true;
 						timervida +=Time.deltaTime;

@@ -21,7 +21,7 @@ public class bossSpawn : MonoBehaviour {
 	int randomboss;
 	float velocidade;
 	bool vai;
-	bool lol;
+	bool spawnready;
 	bool acertar;
 	bool laservai;
 	bool volta;
@@ -32,7 +32,7 @@ public class bossSpawn : MonoBehaviour {
 		// This call also advances index, from -1 to 0, before Start resets it to -1.
 		SetSpriteAnimation(3, 8, 1, 24, 33);
 		timer = 0;
-		lol = true;
+		spawnready = true;
 		LindomarMovement.HUD2.transform.position = LindomarMovement.camera.camera.ViewportToWorldPoint(new Vector3( 1, 1, 0.1f));
 		alienmov.x = LindomarMovement.HUD2.transform.position.x + 57;
 		acertar = true;
@@ -107,10 +107,10 @@ public class bossSpawn : MonoBehaviour {
 			randomboss = Random.Range(1, 3);
 			timer = 0;
 		}
-		if (randomboss == 2 && lol && !LindomarMovement.pause && Tutorialscript.end){
+		if (randomboss == 2 && spawnready && !LindomarMovement.pause && Tutorialscript.end){
 			alienmov.z = Random.Range(-861f, -825f);
 			acertar = true;
-			lol = false;
+			spawnready = false;
 			vai = true;
 		}
 		
@@ -172,7 +172,7 @@ public class bossSpawn : MonoBehaviour {
         float size_y = 1.0f / rowCount;
         var size = new Vector2(size_x, size_y);
 		
-		var offset = new Vector2(size_x/10, size_y/10);
+		var scale = new Vector2(size_x/10, size_y/10);
  
         var colNo = (index % colCount);
         var rowNo = (index / colCount);
@@ -182,7 +182,7 @@ public class bossSpawn : MonoBehaviour {
         float offset_y = 1.0f - size.y - rowNo * size.y;
         var finalOffset = new Vector2(offset_x, offset_y);
 		laser.renderer.material.SetTextureOffset("_MainTex", finalOffset);
-        laser.renderer.material.SetTextureScale("_MainTex", offset);
+        laser.renderer.material.SetTextureScale("_MainTex", scale);
 		laser.renderer.material.SetTextureOffset("_Mask", finalOffset);
         laser.renderer.material.SetTextureScale("_Mask", size);
     }

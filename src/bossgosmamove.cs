@@ -26,8 +26,8 @@ public class bossgosmamove : MonoBehaviour {
 	float timer2;
 	int contador;
 	float randZ;
-	bool t1; 
-	bool t2;
+	bool throwsdone; 
+	bool windowclosed;
 	float timermet;
 	bool meteordelay;
 	public int vida;
@@ -42,7 +42,7 @@ public class bossgosmamove : MonoBehaviour {
 	bool stopvec;
 	float tempo;
 	float timerpisca;
-	bool paracaralho;
+	bool charging;
 	Shader shader1;
 	bool randomize;
 	public AudioClip hit;
@@ -53,7 +53,7 @@ public class bossgosmamove : MonoBehaviour {
 		begin = false;
 		randomize = false;
 		timerpisca = 0;
-		paracaralho = true;
+		charging = true;
 		tempo = 0;
 		stopvec = false;
 		ataque = false;
@@ -70,8 +70,8 @@ public class bossgosmamove : MonoBehaviour {
 		tiravida = false;
 		vida =15;
 		meteordelay = false;
-		t1 = false;
-		t2 = true;
+		throwsdone = false;
+		windowclosed = true;
 		randZ = 0;
 		contador = 0;
 		
@@ -137,7 +137,7 @@ public class bossgosmamove : MonoBehaviour {
 				timer = Random.Range(0, 0.8f);
 				randomize = true;
 			}
-			if (!t1){
+			if (!throwsdone){
 			timer += Time.deltaTime;
 			}
 			if (timer >= 1.5){
@@ -162,7 +162,7 @@ public class bossgosmamove : MonoBehaviour {
 			indo2 = true;
 			timer = 0;
 			timermet = 0;
-			t1 = true;
+			throwsdone = true;
 			meteordelay = false;
 			gameObject.transform.position = gosma;
 		}
@@ -175,7 +175,7 @@ public class bossgosmamove : MonoBehaviour {
 		}
 		
 		if (indo2 && !indo && !tacameteoro && !voltando && !stopvec){
-			if (paracaralho){
+			if (charging){
 				gosma.x -= velocidade * 1.5f;
 			}
 			// The charge stops 34 units from the player; the boss then stays vulnerable for 5 s,
@@ -184,20 +184,20 @@ public class bossgosmamove : MonoBehaviour {
 				velocidade = 0;
 				indo2 = false;
 				begin = true;
-				t2 = false;
+				windowclosed = false;
 				stopvec = true;
 			}
 			else {
 				gameObject.transform.position = gosma;
 			}
 		}
-		if (!t2){
+		if (!windowclosed){
 			timer2 += Time.deltaTime;
 		}
 		if (timer2 >= 5){
 			voltando = true;
 			timer2 = 0;
-			t2 = true;
+			windowclosed = true;
 			stopvec = false;
 			begin = false;
 		}
@@ -248,7 +248,7 @@ public class bossgosmamove : MonoBehaviour {
 			explode = true;
 			voltando = true;
 			timer2 = 0;
-			t2 = true;
+			windowclosed = true;
 			stopvec = false;
 			begin = false;
 			tempo += Time.deltaTime;
@@ -271,9 +271,9 @@ public class bossgosmamove : MonoBehaviour {
 		// timer2 <= 5 together with begin confines punches to the window after the charge has
 		// stopped.
 		if (Lindomarscript.atacar && ataque && timer2 <= 5 && begin && target.gameObject.name == "LindopunchHitbox" ){
-			GameObject temporescript = GameObject.FindGameObjectWithTag("gosmatag");
-			Alienbigtreme gosmabig = (Alienbigtreme)temporescript.GetComponent(typeof(Alienbigtreme));
-			paracaralho = false;
+			GameObject gosmaobject = GameObject.FindGameObjectWithTag("gosmatag");
+			Alienbigtreme gosmabig = (Alienbigtreme)gosmaobject.GetComponent(typeof(Alienbigtreme));
+			charging = false;
 			gosmabig.starttremevida = false;
 			gosmabig.tremevidaesquerda = false;
 			// Clearing then setting starttremevida restarts the shake toward the right.

@@ -12,9 +12,9 @@ public class gosmaboss : MonoBehaviour {
 	public int random;
 	int fakestart;
 	float scorerandom;
-	int stop;
+	int spawn;
 	public GameObject target;
-	bool offen;
+	bool spawnready;
 	public GameObject bloq;
 	// Use this for initialization
 	public void Start () {
@@ -22,20 +22,20 @@ public class gosmaboss : MonoBehaviour {
 		// Int overload, so the threshold is an integer from 100000 to 499999.
 		scorerandom = Random.Range(100000, 500000);
 		bloq.SetActive(false);
-		offen = true;
+		spawnready = true;
 		fakestart = 0;
 		pauseboss = false;
 		random = 0;
-		stop = 0;
+		spawn = 0;
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// Never spawns while the energy power timer is running; offen makes it trigger only once
+		// Never spawns while the energy power timer is running; spawnready makes it trigger only once
 		// per Start.
-		if (LindomarMovement.score >= scorerandom && offen && !LindomarMovement.pause && !Energybarpower.timer){
-			offen = false;
+		if (LindomarMovement.score >= scorerandom && spawnready && !LindomarMovement.pause && !Energybarpower.timer){
+			spawnready = false;
 			fakestart = 1;
 		}
 		
@@ -45,16 +45,16 @@ public class gosmaboss : MonoBehaviour {
 			bloq.SetActive(true);
 			if (random == 2){
 				
-			stop =1;
+			spawn =1;
 			fakestart = 0;
 			}
 		}
 		
-		if (stop == 1){
+		if (spawn == 1){
 			GameObject GOSMAINSTANTIATE = (GameObject)Instantiate(gosmaobj, new Vector3(target.transform.position.x,target.transform.position.y, target.transform.position.z), Quaternion.Euler(90f , 0, 0));;
 			gosmaobj.transform.rotation = Quaternion.Euler(90f , 0, 0);
 			GOSMAINSTANTIATE.tag = "gosmatag";
-			stop = 0;
+			spawn = 0;
 		}
 		// bloq stays active until the boss clears pauseboss on leaving.
 		if (!pauseboss){
