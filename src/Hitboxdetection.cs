@@ -153,10 +153,10 @@ public Lokiscreen Lokiscreen;
 		}
 		heimdallbonus = PlayerPrefs.GetInt ("heimdallbonus");
 		if(heimdallbonus == 1){
-			// Set before heimdallfuction so the marker timer never advances and the markers last
+			// Set before heimdallfunction so the marker timer never advances and the markers last
 			// until endheimdall is called.
 			heimdallbonusbool = true;
-			heimdallfuction();
+			heimdallfunction();
 			PlayerPrefs.SetInt("heimdallbonus",0);
 		}
 	     odinbonus = PlayerPrefs.GetInt("odinbonus");
@@ -205,7 +205,7 @@ public Lokiscreen Lokiscreen;
 		estatuanova = false;
 		freyr = true;
 	}
-	void heimdallfuction (){
+	void heimdallfunction (){
 		heimdall = true;
 		timerheimdall = 0;
 		estatuanova  =false;
@@ -248,7 +248,7 @@ public Lokiscreen Lokiscreen;
 					// The power is picked by which of the five statue textures is showing; one
 					// texture matches one power.
 					if (estatua.renderer.material.mainTexture == estatuatexture[0]) {
-				heimdallfuction ();
+				heimdallfunction ();
 					}
 					if (estatua.renderer.material.mainTexture == estatuatexture[1]) {
 				lokifunction ();
@@ -476,12 +476,12 @@ public Lokiscreen Lokiscreen;
 				foreach(GameObject go in gos) GameObject.Destroy(go);
 				GameObject[] gos2 = GameObject.FindGameObjectsWithTag("Alien");
 				foreach(GameObject go in gos2) {
-					GameObject b = (GameObject)Instantiate(heimdallseta, new Vector3(LindomarMovement.HUD2.transform.position.x -8.4f, -682f, go.transform.position.z), heimdallseta.transform.rotation);
-				b.name = "Seta Heimdall";
-				b.gameObject.tag = "SetaHeimdall";
+					GameObject seta = (GameObject)Instantiate(heimdallseta, new Vector3(LindomarMovement.HUD2.transform.position.x -8.4f, -682f, go.transform.position.z), heimdallseta.transform.rotation);
+				seta.name = "Seta Heimdall";
+				seta.gameObject.tag = "SetaHeimdall";
 				// Aliens left of x -35 get no marker.
 				if(go.transform.position.x < -35){
-					GameObject.Destroy(b);
+					GameObject.Destroy(seta);
 					}
 			 }
 				heimdallrefresh = false;

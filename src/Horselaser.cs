@@ -34,13 +34,13 @@ public class Horselaser : MonoBehaviour {
 		if (index > 12 && addpoint == true) {
 		Hitboxdetection.Addscore ();
 			Alienscript = GameObject.Find("Alienbigman");
-			Alienbigtreme a = (Alienbigtreme)Alienscript.GetComponent(typeof(Alienbigtreme));
-			Alienmovement b = (Alienmovement)Alienscript.GetComponent(typeof(Alienmovement));
-			Instantiate(b.pontuacaoprefab, a.alienbig, Quaternion.Euler( 0,180,0 ));
-			a.starttremevida = false;
-			a.tremevidaesquerda = false;
-			a.tremevidadireita = true;
-			a.starttremevida = true;
+			Alienbigtreme bigtreme = (Alienbigtreme)Alienscript.GetComponent(typeof(Alienbigtreme));
+			Alienmovement aliensc = (Alienmovement)Alienscript.GetComponent(typeof(Alienmovement));
+			Instantiate(aliensc.pontuacaoprefab, bigtreme.alienbig, Quaternion.Euler( 0,180,0 ));
+			bigtreme.starttremevida = false;
+			bigtreme.tremevidaesquerda = false;
+			bigtreme.tremevidadireita = true;
+			bigtreme.starttremevida = true;
 		addpoint = false;
 		}
 		// The sheet frames are 1..27, so frame 27 is the last one and the laser removes itself

@@ -17,9 +17,9 @@ public class Horsetap : MonoBehaviour {
 		
 	
 		Diescript = GameObject.Find("diebutton");
-		diebutton a = (diebutton)Diescript.GetComponent(typeof(diebutton));
+		diebutton diebuttonscript = (diebutton)Diescript.GetComponent(typeof(diebutton));
 		if(Application.systemLanguage.ToString() == "Portuguese" ){
-			gameObject.renderer.material.mainTexture = a.traducao[2];
+			gameObject.renderer.material.mainTexture = diebuttonscript.traducao[2];
 			gameObject.renderer.material.SetTexture("_Mask",alpha);
 		}
 		fade = true;

@@ -476,10 +476,10 @@ public class LindomarMovement : MonoBehaviour
 		{
 			blockads = true;
 			Vector3 posrate = new Vector3(-105.9545f, -658.9689f, -837.5699f);
-			Quaternion ras = Quaternion.Euler(90,0,0);
-			ratemenu.transform.rotation = ras;
+			Quaternion raterotation = Quaternion.Euler(90,0,0);
+			ratemenu.transform.rotation = raterotation;
 			GameObject rateprefab;
-			rateprefab = Instantiate(ratemenu, posrate, ras) as GameObject;
+			rateprefab = Instantiate(ratemenu, posrate, raterotation) as GameObject;
 			rateprefab.tag = "ratetag";
 			
 			rateview = true;

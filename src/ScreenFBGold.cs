@@ -34,9 +34,9 @@ public class ScreenFBGold : MonoBehaviour {
 		
 		// Places a copy of the OAlienoriginal object one unit in front of the shop button and
 		// parents it to the scroll. All three tags must exist in the scene.
-		GameObject newerdo = (GameObject)Instantiate(setaverde, new Vector3(FBobj.transform.position.x, FBobj.transform.position.y, FBobj.transform.position.z - 1), FBobj.transform.rotation);
+		GameObject seta = (GameObject)Instantiate(setaverde, new Vector3(FBobj.transform.position.x, FBobj.transform.position.y, FBobj.transform.position.z - 1), FBobj.transform.rotation);
 		
-        newerdo.transform.parent = mainupgradescroll.transform;
+        seta.transform.parent = mainupgradescroll.transform;
 		
 		// Removing this button stops the reward being claimed twice in this scene.
 		Destroy(gameObject);

@@ -162,8 +162,8 @@ public class Upgradesscroll : MonoBehaviour
 
 				if (this.gameObject.tag == "pts8up") {
 
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-					a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+					seta.transform.parent = mainupgradescroll.transform;
 
 				}
 
@@ -172,8 +172,8 @@ public class Upgradesscroll : MonoBehaviour
 			
 			if (this.gameObject.tag == "shopfastrageup") {
 				
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 			}
 			
@@ -184,8 +184,8 @@ public class Upgradesscroll : MonoBehaviour
 			
 			if (this.gameObject.tag == "shopfb") {
 				
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 			}
 			
@@ -195,8 +195,8 @@ public class Upgradesscroll : MonoBehaviour
 			
 			if (this.gameObject.tag == "shopremoveads") {
 				
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 			}
 			
@@ -207,8 +207,8 @@ public class Upgradesscroll : MonoBehaviour
 
 
 			if (this.gameObject.tag == "pts12up") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 
 			}
@@ -221,8 +221,8 @@ public class Upgradesscroll : MonoBehaviour
 
 			
 			if (this.gameObject.tag == "pts24up") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			}
 			
@@ -233,8 +233,8 @@ if (goldchecked ==1) {
 
 		
 		if (this.gameObject.tag == "GoldUP") {
-			GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-			a.transform.parent = mainupgradescroll.transform;
+			GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+			seta.transform.parent = mainupgradescroll.transform;
 
 			}
 		
@@ -247,8 +247,8 @@ if (goldchecked ==1) {
 
 			
 			if (this.gameObject.tag == "Dinoup") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			}
 			
@@ -261,8 +261,8 @@ if (goldchecked ==1) {
 
 
 			if (this.gameObject.tag == "thorhammerup") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			}
 		}
@@ -273,8 +273,8 @@ if (goldchecked ==1) {
 
 			
 			if (this.gameObject.tag == "Ressup") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			}
 			
@@ -286,8 +286,8 @@ if (goldchecked ==1) {
 
 			
 			if (this.gameObject.tag == "lhamaup") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			}
 			
@@ -300,8 +300,8 @@ if (goldchecked ==1) {
 if (ragecheck ==1) {
 		
 		if (this.gameObject.tag == "Rageup") {
-			GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-			a.transform.parent = mainupgradescroll.transform;
+			GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+			seta.transform.parent = mainupgradescroll.transform;
 
 			}
 		
@@ -313,8 +313,8 @@ if (ragecheck ==1) {
 		if (goldchecked ==1) {
 			
 			if (this.gameObject.tag == "GoldUp") {
-				GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
-				a.transform.parent = mainupgradescroll.transform;
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z - 1f), this.gameObject.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 			}
 			
@@ -550,8 +550,8 @@ if (ragecheck ==1) {
 
 			GameObject shopremove = GameObject.FindGameObjectWithTag("shopremoveads");
 
-			GameObject a = (GameObject)Instantiate (setaverde, new Vector3 (shopremove.transform.position.x, shopremove.transform.position.y, shopremove.transform.position.z - 1f), shopremove.transform.rotation);
-			a.transform.parent = mainupgradescroll.transform;
+			GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (shopremove.transform.position.x, shopremove.transform.position.y, shopremove.transform.position.z - 1f), shopremove.transform.rotation);
+			seta.transform.parent = mainupgradescroll.transform;
 			
 			
 		}
@@ -951,9 +951,9 @@ public void Buyupgrade()
 			PlayerPrefs.SetInt("maxhealth", 200);
 	
 
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 
 			healthfixer.transform.position = new Vector3(1,-692,-845);
 
@@ -1023,9 +1023,9 @@ public void Buyupgrade()
 			cameraz.audio.PlayOneShot(moneysound);
 			PlayerPrefs.SetInt("gold",goldupgrade-5);
 			PlayerPrefs.SetInt("freyrbonus", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 		} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1039,9 +1039,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-10);
 				PlayerPrefs.SetInt("thorbonus", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1056,9 +1056,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-15);
 				PlayerPrefs.SetInt("odinbonus", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1073,9 +1073,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-10);
 				PlayerPrefs.SetInt("heimdallbonus", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1098,9 +1098,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-5);
 				PlayerPrefs.SetInt("lokibonus", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1121,10 +1121,10 @@ public void Buyupgrade()
 				PlayerPrefs.SetInt("maxhealth", 300);
 				
 
-					GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
+					GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
 				healthfixer.transform.position = new Vector3(-1,-692,-845);
-				b.transform.parent = mainupgradescroll.transform;
+				seta.transform.parent = mainupgradescroll.transform;
 				
 					 } else {
 						
@@ -1146,9 +1146,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-80);
 				PlayerPrefs.SetInt("ressup", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1163,9 +1163,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-1000);
 				PlayerPrefs.SetInt("pts12up", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1182,9 +1182,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-25000);
 				PlayerPrefs.SetInt("pts24up", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1203,9 +1203,9 @@ public void Buyupgrade()
 					PlayerPrefs.SetInt("thorhammerbuy", 1);
 					PlayerPrefs.SetInt("lhamaup", 0);
 					PlayerPrefs.SetInt("dinoup", 0);
-					GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-					GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-					b.transform.parent = mainupgradescroll.transform;
+					GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+					GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+					seta.transform.parent = mainupgradescroll.transform;
 				} else {
 					
 					cameraz.audio.PlayOneShot(errorsound);
@@ -1216,9 +1216,9 @@ public void Buyupgrade()
 					PlayerPrefs.SetInt("thorhammerup", 1);
 					PlayerPrefs.SetInt("dinoup", 0);
 					PlayerPrefs.SetInt("lhamaup", 0);
-					GameObject a = GameObject.FindGameObjectWithTag("thorhammerup");
-					GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-					b.transform.parent = mainupgradescroll.transform;
+					GameObject item = GameObject.FindGameObjectWithTag("thorhammerup");
+					GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+					seta.transform.parent = mainupgradescroll.transform;
 
 			}
 
@@ -1232,9 +1232,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-2200);
 				PlayerPrefs.SetInt("rageup", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1248,9 +1248,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-500);
 				PlayerPrefs.SetInt("pts8up", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1265,9 +1265,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-20000);
 				PlayerPrefs.SetInt("fastrage", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1282,9 +1282,9 @@ public void Buyupgrade()
 				cameraz.audio.PlayOneShot(moneysound);
 				PlayerPrefs.SetInt("gold",goldupgrade-7000);
 				PlayerPrefs.SetInt("goldint", 1);
-				GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 			} else {
 				
 				cameraz.audio.PlayOneShot(errorsound);
@@ -1304,9 +1304,9 @@ public void Buyupgrade()
 					PlayerPrefs.SetInt("thorhammerup", 0);
 					PlayerPrefs.SetInt("dinobuy", 1);
 					PlayerPrefs.SetInt("lhamaup", 0);
-					GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-					GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-					b.transform.parent = mainupgradescroll.transform;
+					GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+					GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+					seta.transform.parent = mainupgradescroll.transform;
 				} else {
 					
 					cameraz.audio.PlayOneShot(errorsound);
@@ -1317,9 +1317,9 @@ public void Buyupgrade()
 				PlayerPrefs.SetInt("dinoup", 1);
 				PlayerPrefs.SetInt("lhamaup", 0);
 				PlayerPrefs.SetInt("thorhammerup", 0);
-				GameObject a = GameObject.FindGameObjectWithTag("Dinoup");
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag("Dinoup");
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 				
 			}
@@ -1342,9 +1342,9 @@ public void Buyupgrade()
 					PlayerPrefs.SetInt("lhamabuy", 1);
 					PlayerPrefs.SetInt("thorhammerup", 0);
 					PlayerPrefs.SetInt("dinoup", 0);
-					GameObject a = GameObject.FindGameObjectWithTag(confirmobj.tag);
-					GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-					b.transform.parent = mainupgradescroll.transform;
+					GameObject item = GameObject.FindGameObjectWithTag(confirmobj.tag);
+					GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+					seta.transform.parent = mainupgradescroll.transform;
 				} else {
 					
 					cameraz.audio.PlayOneShot(errorsound);
@@ -1355,9 +1355,9 @@ public void Buyupgrade()
 				PlayerPrefs.SetInt("lhamaup", 1);
 				PlayerPrefs.SetInt("dinoup", 0);
 				PlayerPrefs.SetInt("thorhammerup", 0);
-				GameObject a = GameObject.FindGameObjectWithTag("lhamaup");
-				GameObject b = (GameObject)Instantiate (setaverde, new Vector3 (a.transform.position.x, a.transform.position.y, a.transform.position.z - 1f), a.transform.rotation);
-				b.transform.parent = mainupgradescroll.transform;
+				GameObject item = GameObject.FindGameObjectWithTag("lhamaup");
+				GameObject seta = (GameObject)Instantiate (setaverde, new Vector3 (item.transform.position.x, item.transform.position.y, item.transform.position.z - 1f), item.transform.rotation);
+				seta.transform.parent = mainupgradescroll.transform;
 				
 				
 			}
