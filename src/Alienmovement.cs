@@ -13,8 +13,8 @@ public class Alienmovement : MonoBehaviour
 
 	float alienspeed;
 
-	bool coletavelsubir;
-	bool coletaveldescer;
+	bool subir;
+	bool descer;
 
 	int index;
 
@@ -30,8 +30,8 @@ public class Alienmovement : MonoBehaviour
 		// This assignment is overwritten by the spawn point assigned below.
 		alien.x = 500f;
 
-		coletavelsubir = false;
-		coletaveldescer = true;
+		subir = false;
+		descer = true;
 		alienspeed = 8;
 
 		alien = LindomarMovement.alienspawnpointvector;
@@ -190,21 +190,21 @@ public class Alienmovement : MonoBehaviour
 							// steps are exact in float.
 							alien.z += alienspeed * LindomarMovement.deltatime;
 
-							if (coletaveldescer) {
+							if (descer) {
 									if (alienspeed != -9) {
 											alienspeed -= 0.5f;
 									} else {
-											coletavelsubir = true;
-											coletaveldescer = false;
+											subir = true;
+											descer = false;
 									}
 							}
 
-							if (coletavelsubir) {
+							if (subir) {
 									if (alienspeed != 9) {
 											alienspeed += 0.5f;
 									} else {
-											coletaveldescer = true;
-											coletavelsubir = false;
+											descer = true;
+											subir = false;
 									}
 							}
 

@@ -6,10 +6,10 @@ using UnityEngine;
 public class Horseanimation : MonoBehaviour {
 	int index = 0;
 	float frame = 0;
-	bool coletavelsubir=false;
-	bool 	coletaveldescer=false;
+	bool subir=false;
+	bool 	descer=false;
 	public Hitboxdetection Hitboxdetection;
-	float alienspeed;
+	float bobspeed;
 	public  GameObject dinoobject;
 	public LindomarMovement LindomarMovement;
 	Vector3 dino;
@@ -17,9 +17,9 @@ public class Horseanimation : MonoBehaviour {
 	void Start () {
 		index = 0;
 		frame = 0;
-		coletavelsubir =false;
-		coletaveldescer =true;
-		 alienspeed = 8;
+		subir =false;
+		descer =true;
+		 bobspeed = 8;
 	}
     void OnTriggerStay(Collider target) {
 		   
@@ -38,24 +38,24 @@ public class Horseanimation : MonoBehaviour {
 					SetSpriteAnimation (3,5,0,15, 33);
 					frame=0;
 				}
-		// alienspeed swings between -8 and 8 one unit per frame, giving a z bob of up to 32 times
+		// bobspeed swings between -8 and 8 one unit per frame, giving a z bob of up to 32 times
 		// deltaTime around +6.
-		dino.z = LindomarMovement.lindomar.z +6 + alienspeed*4*Time.deltaTime;
-		if (coletaveldescer == true){
+		dino.z = LindomarMovement.lindomar.z +6 + bobspeed*4*Time.deltaTime;
+		if (descer == true){
 			// Exact comparison works because the value only changes in whole steps of 1.
-			if(alienspeed != -8){
-				alienspeed = alienspeed - 1;
+			if(bobspeed != -8){
+				bobspeed = bobspeed - 1;
 			}else{
-				coletavelsubir = true;
-				coletaveldescer = false;
+				subir = true;
+				descer = false;
 			}
 		}
-		if (coletavelsubir == true) {
-			if(alienspeed != 8){
-				alienspeed = alienspeed + 1;
+		if (subir == true) {
+			if(bobspeed != 8){
+				bobspeed = bobspeed + 1;
 			}else{
-				coletaveldescer = true;
-				coletavelsubir = false;
+				descer = true;
+				subir = false;
 			}
 		}
 		gameObject.transform.position = dino;

@@ -6,10 +6,10 @@ using UnityEngine;
 public class Jumpsign : MonoBehaviour {
 	public Plataforma Plataforma;
 	Vector3 jumpsign;
-	bool coletaveldescer=false;
+	bool descer=false;
 	public diebutton diebutton;
-	bool coletavelsubir=false;
-	float coletavelspeed;
+	bool subir=false;
+	float bobspeed;
 	public Texture2D pule;
 	// Use this for initialization
 	void Start () {
@@ -17,9 +17,9 @@ public class Jumpsign : MonoBehaviour {
 			gameObject.renderer.material.mainTexture= diebutton.traducao[3];
 			gameObject.renderer.material.SetTexture("_Mask",pule);
 		}
-		coletaveldescer =true;
-		coletavelsubir = false;
-		coletavelspeed = 10;
+		descer =true;
+		subir = false;
+		bobspeed = 10;
 		jumpsign = new Vector3(Plataforma.obstaculos.x-4 ,gameObject.transform.position.y , gameObject.transform.position.z);
 	}
 	// Update is called once per frame
@@ -28,22 +28,22 @@ public class Jumpsign : MonoBehaviour {
 	jumpsign.x = Plataforma.obstaculos.x-2;
 		// Bobbing stops once the sign is at x -200 or less; it still follows the obstacle.
 		if (gameObject.transform.position.x > -200 ) {
-		jumpsign.z = jumpsign.z +coletavelspeed*Time.deltaTime;
-		if (coletaveldescer == true){
+		jumpsign.z = jumpsign.z +bobspeed*Time.deltaTime;
+		if (descer == true){
 			// Speed moves between -10 and 10 in whole steps, so the exact comparisons are met.
-			if(coletavelspeed != -10){
-				coletavelspeed = coletavelspeed - 1;
+			if(bobspeed != -10){
+				bobspeed = bobspeed - 1;
 			}else{
-				coletavelsubir = true;
-				coletaveldescer = false;
+				subir = true;
+				descer = false;
 			}
 		}
-		if (coletavelsubir == true) {
-			if(coletavelspeed != 10){
-				coletavelspeed = coletavelspeed + 1;
+		if (subir == true) {
+			if(bobspeed != 10){
+				bobspeed = bobspeed + 1;
 			}else{
-				coletaveldescer = true;
-				coletavelsubir = false;
+				descer = true;
+				subir = false;
 			}
 		}
 		}

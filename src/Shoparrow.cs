@@ -9,13 +9,13 @@ public class Shoparrow : MonoBehaviour {
 	
 	public Texture2D[] shopptbr;
 	
-	bool coletaveldescer;
+	bool descer;
 
-	bool coletavelsubir;
+	bool subir;
 	
-	float coletavelspeed;
+	float bobspeed;
 	
-	Vector3 jumpsign;
+	Vector3 arrow;
 	
 	void Start () {
 		
@@ -28,10 +28,10 @@ public class Shoparrow : MonoBehaviour {
 		  renderer.material.mainTexture = traducao[0]; 
 		}
 
-		coletaveldescer = true;
-		coletavelsubir = false;
+		descer = true;
+		subir = false;
 		
-		coletavelspeed = 10;
+		bobspeed = 10;
 		
 		// The arrow bounces until the shop has been opened once, which stores 6 in this key.
 		shopnew = PlayerPrefs.GetInt("showpnew");
@@ -40,37 +40,37 @@ public class Shoparrow : MonoBehaviour {
 		 shoparrow = true;	
 		}
 
-		jumpsign = gameObject.transform.position;
+		arrow = gameObject.transform.position;
 	}
 
 	void Update () {
 	
 	   if(shoparrow == true){	
-		jumpsign.y += coletavelspeed * Time.deltaTime;
+		arrow.y += bobspeed * Time.deltaTime;
 			
-		if(coletaveldescer == true){
+		if(descer == true){
 			// Speed steps by 1 each frame between -10 and 10. The exact != tests depend on integer
 			// steps.
-			if(coletavelspeed != -10){
-			coletavelspeed-=1;
+			if(bobspeed != -10){
+			bobspeed-=1;
 			}else{
-			coletavelsubir = true;
-			coletaveldescer = false;
+			subir = true;
+			descer = false;
 			// Snaps y back to -14.8 at the bottom to stop drift caused by frame-dependent steps.
-			jumpsign.y = -14.8f;
+			arrow.y = -14.8f;
 			}
 		}
 		
-		if(coletavelsubir == true){
-			if(coletavelspeed != 10){
-			coletavelspeed+=1;
+		if(subir == true){
+			if(bobspeed != 10){
+			bobspeed+=1;
 			}else{
-			coletaveldescer = true;
-			coletavelsubir = false;
+			descer = true;
+			subir = false;
 			}
 		}
 		
-		gameObject.transform.position = jumpsign;
+		gameObject.transform.position = arrow;
 	  }else{
 		// Once the shop has been opened, the arrow is moved off screen.
 		gameObject.transform.position = new Vector3(-80f,-60f, 0f); 
