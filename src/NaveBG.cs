@@ -6,17 +6,17 @@ public class NaveBG : MonoBehaviour {
 	Vector3 navebgvector;
 	public LindomarMovement LindomarMovement;
 	float timer;
-	float timerfreyr;
+	float timerspin;
 	
-	int freyrrotation;
+	int spinrotation;
 	float movespeed;
 	
 	int i;
 	
 	void Start () {
 		timer = 0f;
-		freyrrotation = 0;
-		timerfreyr = 0f;
+		spinrotation = 0;
+		timerspin = 0f;
 		
 		navebgvector = gameObject.transform.position;
 		
@@ -42,7 +42,7 @@ public class NaveBG : MonoBehaviour {
 		   }
 		}else{
 			
-		   timerfreyr += Time.deltaTime;
+		   timerspin += Time.deltaTime;
 		
 		   // Falls back to 60 when the game is stopped, so ships keep drifting.
 		   if(LindomarMovement.gamespeed > 0){
@@ -54,10 +54,10 @@ public class NaveBG : MonoBehaviour {
 		   navebgvector.x -= movespeed * 2f * Time.deltaTime;
 		   gameObject.transform.position = navebgvector;
 		
-		   if(timerfreyr > 0.02f){
-		    freyrrotation += 32;
-		    gameObject.transform.rotation = Quaternion.Euler (0, freyrrotation, 0);
-		    timerfreyr = 0;
+		   if(timerspin > 0.02f){
+		    spinrotation += 32;
+		    gameObject.transform.rotation = Quaternion.Euler (0, spinrotation, 0);
+		    timerspin = 0;
 		   }
 		
 		   // Clones are removed once they pass x = -250.

@@ -46,7 +46,7 @@ public class Plataforma : MonoBehaviour {
 	
 	float timercamera;
 	
-	float vidaspeed;
+	float cameraspeed;
 	
 	public AudioClip impacto;
 	
@@ -59,7 +59,7 @@ public class Plataforma : MonoBehaviour {
 		// A new obstacle can be rolled every 14 seconds of LindomarMovement.timer.
 		plataformatimer = 14;
 		
-		vidaspeed = 100;
+		cameraspeed = 100;
 		
 		// Parking at x = -500 keeps the obstacle off screen and below the -200 respawn threshold.
 		obstaculos.x = -500f;
@@ -274,7 +274,7 @@ public class Plataforma : MonoBehaviour {
 		
 		if(tremecamera == true){
 		  if(tremecameraesquerda == true){
-		    LindomarMovement.cameravector.x -= vidaspeed * LindomarMovement.deltatime;
+		    LindomarMovement.cameravector.x -= cameraspeed * LindomarMovement.deltatime;
 		
             if(LindomarMovement.cameravector.x <= -109.05f){
 		      tremecameradireita = true;
@@ -283,7 +283,7 @@ public class Plataforma : MonoBehaviour {
 		  }
 		
 		  if(tremecameradireita == true){	
-		     LindomarMovement.cameravector.x += vidaspeed * LindomarMovement.deltatime;
+		     LindomarMovement.cameravector.x += cameraspeed * LindomarMovement.deltatime;
 		
 		     if(LindomarMovement.cameravector.x >= -103.4086f){
 		       tremecameraesquerda = true;
@@ -296,9 +296,9 @@ public class Plataforma : MonoBehaviour {
 		    tremecameradireita = false;
 		    tremecamera = false;
 			timercamera = 0;
-			// vidaspeed starts at 100 and becomes 0 after the first shake, so later shakes do not
+			// cameraspeed starts at 100 and becomes 0 after the first shake, so later shakes do not
 			// move the camera.
-			vidaspeed = 0;
+			cameraspeed = 0;
 			
 			starttremecamera = false;
 			
